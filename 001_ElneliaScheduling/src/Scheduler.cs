@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Timers;
+
+namespace Elnelia.Scheduling
+{
+    /// <summary>
+    /// Runs ITasks at a specific time.
+    /// </summary>
+    public class Scheduler
+    {
+        private readonly Timer _timer;
+        private readonly List<Job> _jobs;
+
+        private Job _currentJob;
+
+        /// <summary>
+        /// Constructs a new task scheduler.
+        /// </summary>
+        public Scheduler()
+        {
+            // AutoReset is off so each firing is armed by hand for the next earliest job; a
+            // repeating timer would fire on a stale interval.
+            _timer = new Timer { AutoReset = false };
+            _timer.Elapsed += TimerElapsed;
+            _jobs = new List<Job>();
+        }
+
+        /// <summary>
+        /// Schedules a task to be executed.
+        /// </summary>
+        /// <param name="task">The task to execute.</param>
+        /// <param name="startTime">The time to wait till starting the job. If this time has already passed, the job will start immediately.</param>
+        /// <returns>The Job that represents this task.</returns>
+        public Job ScheduleTask(ITask task, DateTimeOffset startTime)
+        {
+            return AddJob(new Job(this, task, startTime));
+        }
+
+        /// <summary>
+        /// Schedules a task to be executed after a delay.
+        /// </summary>
+        /// <param name="task">The task to execute.</param>
+        /// <param name="delay">The time to wait before starting the task.</param>
+        /// <returns>The Job that represents this task.</returns>
+        public Job ScheduleTask(ITask task, TimeSpan delay)
+        {
+            var startTime = DateTimeOffset.UtcNow + delay;
+            return ScheduleTask(task, startTime);
+        }
+
+        /// <summary>
+        /// Schedules a task to be executed repeated at a given interval.
+        /// </summary>
+        /// <param name="task">The task to execute.</param>
+        /// <param name="startTime">The time to wait till starting the job. If this time has already passed, the job will start immediately.</param>
+        /// <param name="interval">The amount of time to wait between each time the job starts.</param>
+        public Job ScheduleTaskRecurring(ITask task, DateTimeOffset startTime, TimeSpan interval)
+        {
+            return AddJob(new Job(this, task, startTime, interval));
+        }
+
+        /// <summary>
+        /// Schedules a task to be executed repeated at a given interval.
+        /// </summary>
+        /// <param name="task">The task to execute.</param>
+        /// <param name="delay">The time to wait before starting the task.</param>
+        /// <param name="interval">The amount of time to wait between each time the job starts.</param>
+        public Job ScheduleTaskRecurring(ITask task, TimeSpan delay, TimeSpan interval)
+        {
+            var startTime = DateTimeOffset.UtcNow + delay;
+            return ScheduleTaskRecurring(task, startTime, interval);
+        }
+
+        /// <summary>
+        /// Stops a job from being executed.
+        /// </summary>
+        /// <param name="job">The job to cancel.</param>
+        public void CancelJob(Job job)
+        {
+            RemoveJob(job);
+        }
+
+        // Adds a job to the queue.
+        private Job AddJob(Job job)
+        {
+            _jobs.Add(job);
+            ScheduleTimer();
+            return job;
+        }
+
+        // Removes a job from the queue
+        private void RemoveJob(Job job)
+        {
+            _jobs.Remove(job);
+            // Clearing the current job makes the next ScheduleTimer pick a fresh earliest job. The
+            // timer is not stopped here, so it may still fire once; TimerElapsed then finds no
+            // current job and only reschedules.
+            if (_currentJob == job)
+            {
+                _currentJob = null;
+            }
+        }
+
+        // Schedules the next timer event.
+        private void ScheduleTimer()
+        {
+            // Get the first job
+            if (_currentJob == null)
+            {
+                _currentJob = GetNextJob();
+            }
+            if (_currentJob == null)
+            {
+                return;
+            }
+            // Schedule a timer to fire at that task's start time.
+            var delay = _currentJob.StartTime - DateTimeOffset.UtcNow;
+
+            // If the job's time has already passed, schedule it for right away.
+            if (delay.TotalMilliseconds < 1)
+            {
+                delay = TimeSpan.FromMilliseconds(1);
+            }
+            // Schedule the timer.
+            _timer.Interval = delay.TotalMilliseconds;
+            _timer.Start();
+        }
+
+        // Finds the next job to run.
+        private Job GetNextJob()
+        {
+            Job job = null;
+            foreach (var queuedJob in _jobs)
+            {
+                // Ties keep the job added first, since only a strictly earlier start replaces it.
+                if (job == null)
+                {
+                    job = queuedJob;
+                }
+                else if (queuedJob.StartTime < job.StartTime)
+                {
+                    job = queuedJob;
+                }
+            }
+            return job;
+        }
+
+        // Run when the timer reaches the scheduled job time. Runs the job in the background.
+        private void TimerElapsed(object source, ElapsedEventArgs e)
+        {
+            // A recurring job stays current after it runs, so it keeps running until cancelled
+            // even if others are due sooner.
+            if (_currentJob != null)
+            {
+                // Start the job
+                _currentJob.Start();
+
+                // Remove the job if it's not recurring.
+                if (!_currentJob.Recurring)
+                {
+                    RemoveJob(_currentJob);
+                }
+            }
+            // Schedule the next job.
+            ScheduleTimer();
+        }
+
+    }
+}

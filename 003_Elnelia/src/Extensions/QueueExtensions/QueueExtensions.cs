@@ -1,0 +1,30 @@
+namespace Elnelia.Extensions.QueueExtensions
+{
+    using System.Collections.Generic;
+    using System.Linq;
+
+    public static class QueueExtensions
+    {
+        /// <summary>
+        /// Removes every equal item, not just the first, and keeps the order of the rest.
+        /// </summary>
+        public static bool Remove<T>(this Queue<T> queue, T itemToRemove)
+        {
+            if (!queue.Contains(itemToRemove))
+            {
+                return false;
+            }
+
+            // ToArray snapshots the items before Clear. Item.Equals throws here if a stored item
+            // is null.
+            var items = queue.ToArray().Where(item => !item.Equals(itemToRemove));
+            queue.Clear();
+            foreach (var item in items)
+            {
+                queue.Enqueue(item);
+            }
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Elnelia.Logging
+{
+    /// <summary>
+    /// Ordered from least to most severe.
+    /// </summary>
+    public enum Severity
+    {
+        Debug,
+        Information,
+        Warning,
+        Error
+    }
+}
