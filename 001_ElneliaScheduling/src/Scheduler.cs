@@ -151,15 +151,17 @@ namespace Elnelia.Scheduling
         {
             // A recurring job stays current after it runs, so it keeps running until cancelled
             // even if others are due sooner.
-            if (_currentJob != null)
+            // Held in a local, since a task that cancels its own job clears _currentJob.
+            var job = _currentJob;
+            if (job != null)
             {
                 // Start the job
-                _currentJob.Start();
+                job.Start();
 
                 // Remove the job if it's not recurring.
-                if (!_currentJob.Recurring)
+                if (!job.Recurring)
                 {
-                    RemoveJob(_currentJob);
+                    RemoveJob(job);
                 }
             }
             // Schedule the next job.

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Windows.Input;
 using Elnelia.Serial;
-using Elnelia.SharedLibrary;
 using LazerSwarm.Controls;
 using LazerSwarm.LazerTag;
 using LazerTagHostLibrary;

@@ -4,7 +4,6 @@ using System.Text;
 using System.Threading;
 using Elnelia.Extensions.EventHandlerExtensions;
 using Elnelia.Extensions.IEnumerableCharExtensions;
-using Elnelia.Extensions.StringExtensions;
 using Elnelia.Logging;
 using Elnelia.Scheduling;
 using Elnelia.Serial;
@@ -132,7 +131,7 @@ namespace LazerSwarm.CommandCenter
                 // We expect four items: "RCV", signature, bitCount, signatureB.
                 if (tokens.Length < 4)
                 {
-                    Log.Add(Severity.Info, "Received truncated response, \"{0}\".{1}{2}", line, Environment.NewLine, line.GetHexString(Encoding.ASCII));
+                    Log.Add(Severity.Information, "Received truncated response, \"{0}\".{1}{2}", line, Environment.NewLine, line.GetHexString(Encoding.ASCII));
                     return null;
                 }
 
@@ -154,12 +153,12 @@ namespace LazerSwarm.CommandCenter
             else if ("ERROR".Equals(tokens[0], StringComparison.InvariantCultureIgnoreCase) ||
                      "RAW".Equals(tokens[0], StringComparison.InvariantCultureIgnoreCase))
             {
-                Log.Add(Severity.Info, line);
+                Log.Add(Severity.Information, line);
                 return null;
             }
             else
             {
-                Log.Add(Severity.Info, "Received unrecognized response, \"{0}\".{1}{2}", line, Environment.NewLine, line.GetHexString(Encoding.ASCII));
+                Log.Add(Severity.Information, "Received unrecognized response, \"{0}\".{1}{2}", line, Environment.NewLine, line.GetHexString(Encoding.ASCII));
                 return null;
             }
         }

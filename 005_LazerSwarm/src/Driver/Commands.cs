@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using Elnelia.Extensions.StringExtensions;
 using LazerSwarm.LazerTagSignature;
 
 namespace LazerSwarm.Driver
