@@ -419,12 +419,12 @@ namespace Elnelia.Serial {
         /// <summary>
         /// Returns complete lines without terminators and leaves any unterminated tail in
         /// remainingBuffer. Example: "a\r\nb\rc" gives lines "a", "b" and remainder "c". Empty
-        /// lines produce no entry, because the pattern needs at least one character before the
+        /// lines produce no entry, because the pattern needs at least one character that is no line ending before the
         /// terminator.
         /// </summary>
         private static IEnumerable<string> SplitBufferLines(string buffer, out string remainingBuffer) {
             var lines = new List<string>();
-            var rx = new Regex("(.+?)(\\r?\\n|\\r)");
+            var rx = new Regex("([^\\r\\n]+)(\\r?\\n|\\r)");
             var matches = rx.Match(buffer);
             var endIndex = 0;
             while (matches.Success) {
