@@ -380,8 +380,8 @@ namespace LazerSwarm.Forms
 
 			// find the player control
 			LazerTag.PlayerID playerID = (LazerTag.PlayerID)SoloPlayerID.FromID((int)destinationPlayer.PlayerID);
-			// playerID is 1-based: ID 1 maps to _playerControls[0].
-			PlayerControl playerControl = _playerControls[(int)playerID - 1];
+			// Slot i holds solo player number i + 1, and player numbers start at ID 8: ID 8 maps to _playerControls[0].
+			var playerControl = _playerControls[(int)playerID - 8];
 
 			// update the player control
 			playerControl.PlayerName = destinationPlayer.DisplayName;
