@@ -139,7 +139,6 @@ namespace LazerSwarm.Forms
             this.hideGameModesButton.TabIndex = 11;
             this.hideGameModesButton.Text = "Hide Game &Modes";
             this.hideGameModesButton.UseVisualStyleBackColor = true;
-            this.hideGameModesButton.Visible = false;
             this.hideGameModesButton.Click += new System.EventHandler(this.hideGameModesButton_Click);
             // 
             // countdownSecondsNumericUpDownWrap
