@@ -116,22 +116,7 @@ namespace LazerSwarm.Forms
 
             try
             {
-                var template = Template.Parse(File.ReadAllText(Path.Combine(GetHtmlPath(), "ScoreBoard.html")));
-
-                Template.RegisterFilter(typeof(OrdinalFilter));
-                Template.RegisterFilter(typeof(YesNoFilter));
-                Template.RegisterSafeType(typeof(Team), new[] { "Number", "Rank" });
-
-                // assetsDir lets the template refer to files next to the HTML by absolute path.
-                var parameters = Hash.FromAnonymousObject(new
-                                                            {
-                                                                assetsDir = GetHtmlPath(),
-                                                                isTeamGame = GameHost.GameDefinition.IsTeamGame,
-                                                                teams = GameHost.Teams,
-                                                                players = GameHost.Players.Select(player => new PlayerDrop(GameHost.Players, player)).ToArray()
-                                                            });
-
-                var scores = template.Render(parameters);
+                var scores = RenderScores();
 
                 // Before anything has loaded there is no Document, so the first render goes
                 // through DocumentText instead.
@@ -153,6 +138,29 @@ namespace LazerSwarm.Forms
                 MessageBox.Show(this, String.Format("Unable to show score board.\n\n{0}", e));
                 Close();
             }
+        }
+
+        /// <summary>
+        /// Renders ScoreBoard.html with the game host's teams and players.
+        /// </summary>
+        internal string RenderScores()
+        {
+            var template = Template.Parse(File.ReadAllText(Path.Combine(GetHtmlPath(), "ScoreBoard.html")));
+
+            Template.RegisterFilter(typeof(OrdinalFilter));
+            Template.RegisterFilter(typeof(YesNoFilter));
+            Template.RegisterSafeType(typeof(Team), new[] { "Number", "Rank" });
+
+            // assetsDir lets the template refer to files next to the HTML by absolute path.
+            var parameters = Hash.FromAnonymousObject(new
+                                                        {
+                                                            assetsDir = GetHtmlPath(),
+                                                            isTeamGame = GameHost.GameDefinition.IsTeamGame,
+                                                            teams = GameHost.Teams,
+                                                            players = GameHost.Players.Select(player => new PlayerDrop(GameHost.Players, player)).ToArray()
+                                                        });
+
+            return template.Render(parameters);
         }
 
         /// <summary>
@@ -179,7 +187,8 @@ namespace LazerSwarm.Forms
 
         private static string GetHtmlPath()
         {
-            var appDir = Path.GetDirectoryName(Application.ExecutablePath);
+            // The folder of the program, found from its assembly so that a test host finds it too.
+            var appDir = Path.GetDirectoryName(typeof(ScoreBoard).Assembly.Location);
 
             // GetDirectoryName returns null for a root path.
             if (appDir == null)
