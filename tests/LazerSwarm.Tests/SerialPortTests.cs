@@ -80,7 +80,7 @@ namespace LazerSwarm.Tests
                 Write("RCV 1 9 0\r\nRCV 2 9 0\nRCV 3 9 0\r");
                 Write("RCV 4");
                 Write(" 9 0\r\n\r\n");
-                for (var i = 0; i < 50 && _written.Length == 0; i++) Thread.Sleep(20);
+                for (var i = 0; i < 250 && (_written.Length == 0 || lines.Count < 4); i++) Thread.Sleep(20);
                 port.Disconnect();
             }
 
