@@ -40,7 +40,7 @@ namespace LazerSwarm.Forms
 			this.productLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
 			this.productLabel.Location = new System.Drawing.Point(12, 12);
 			this.productLabel.Name = "productLabel";
-			this.productLabel.Text = "LazerSwarm";
+			this.productLabel.Text = "Lazer Swarm";
 			//
 			// versionLabel
 			//
@@ -79,7 +79,7 @@ namespace LazerSwarm.Forms
 			this.MinimizeBox = false;
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "About LazerSwarm";
+			this.Text = "About Lazer Swarm";
 			this.AcceptButton = this.okButton;
 			this.CancelButton = this.okButton;
 			this.Name = "About";
