@@ -82,8 +82,8 @@ namespace LazerSwarm.Tests
             Assert.True(_host.State.GameOver);
             Assert.Equal(new byte[] { 0x31, GameID, 8 }, _port.WaitForPacket(PacketType.RequestTagReport));
 
-            _port.Feed(0x40, (byte)(GameID + 1), 8, 0x03, 0x10, 0x00, 0x05);
             _port.Feed(0x40, GameID, 8, 0x03, 0x12, 0x00, 0x05);
+            _port.Feed(0x40, (byte)(GameID + 1), 8, 0x07, 0x10, 0x00, 0x04);
             _port.Feed(0x42, GameID, 8, 0x01, 0x03);
             _port.Feed(0x40, GameID, 9, 0x01, 0x12, 0x00, 0x04);
             _port.Feed(0x42, GameID, 9, 0x01, 0x01);
@@ -135,17 +135,22 @@ namespace LazerSwarm.Tests
             JoinAndAck(1);
             JoinAndAck(2);
             Join(3);
-            WaitUntil(() => _host.Players.Count(player => player.Confirmed) == 2);
+            JoinAndAck(4);
+            _host.DropPlayer(PlayerID.FromID(11));
+            WaitUntil(() => _host.Players.Count(player => player.Confirmed) == 3);
             _host.StartCountdown();
+            Assert.Equal(new byte[] { 0x00, GameID, 0x01, 2, 0, 0 }, _port.WaitForPacket(PacketType.Countdown));
             WaitUntil(() => _host.State.GameInProgress);
             _host.EndGame();
 
             _port.Feed(0x40, GameID, 8, 0x00, 0x10, 0x00, 0x01);
             Assert.False(_host.State.AllTagReportsReceived);
+            // Reports are asked in turn, so any other outstanding player is asked before 9 is asked again.
+            _port.WaitForPacket(p => p[0] == 0x31 && p[2] == 9, 1);
+            Assert.DoesNotContain(_port.SentPackets(), p => p[0] == 0x31 && p[2] >= 10);
             _host.DropPlayer(PlayerID.FromID(9));
             Assert.True(_host.Players.GetPlayerByID(PlayerID.FromID(9)).Dropped);
             Assert.True(_host.State.AllTagReportsReceived);
-            Assert.DoesNotContain(_port.SentPackets(), p => p[0] == 0x31 && p[2] == 10);
         }
 
         [Fact]

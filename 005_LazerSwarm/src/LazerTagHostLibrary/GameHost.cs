@@ -12,13 +12,13 @@ namespace LazerTagHostLibrary
 {
     public class GameState
     {
-        public bool ScenarioLoaded { get; internal set; }
-        public bool GameBeingAnnounced { get; internal set; }
-        public bool CanStartCountdown { get; internal set; }
-        public bool GameStarted { get; internal set; }
-        public bool GameInProgress { get; internal set; }
-        public bool GameOver { get; internal set; }
-        public bool AllTagReportsReceived { get; internal set; }
+        public Boolean ScenarioLoaded { get; internal set; }
+        public Boolean GameBeingAnnounced { get; internal set; }
+        public Boolean CanStartCountdown { get; internal set; }
+        public Boolean GameStarted { get; internal set; }
+        public Boolean GameInProgress { get; internal set; }
+        public Boolean GameOver { get; internal set; }
+        public Boolean AllTagReportsReceived { get; internal set; }
     }
 
     /// <summary>
@@ -32,14 +32,14 @@ namespace LazerTagHostLibrary
         public static readonly TimeSpan TagReportRequestInterval = TimeSpan.FromSeconds(1);
 
         private readonly Protocol _protocol;
-        private readonly object _lock = new object();
+        private readonly Object _lock = new Object();
         private readonly Random _random = new Random();
         private Job _announceJob;
         private Job _countdownJob;
         private Job _gameEndJob;
         private Job _tagReportJob;
-        private int _countdownSeconds;
-        private int _lastRequestedID;
+        private Int32 _countdownSeconds;
+        private Int32 _lastRequestedID;
 
         public GameHost(Protocol protocol)
         {
@@ -55,15 +55,15 @@ namespace LazerTagHostLibrary
         public event EventHandler HostingStateChanged;
         public event EventHandler<GameStatusChangedEventArgs> GameStatusChanged;
 
-        public string Status { get; private set; }
+        public String Status { get; private set; }
         public GameState State { get; private set; }
         public GameDefinition GameDefinition { get; private set; }
-        public byte GameID { get; private set; }
+        public Byte GameID { get; private set; }
         public PlayerCollection Players { get; private set; }
         public TeamCollection Teams { get; private set; }
 
         /// <summary>The team the next tagger joins: 1 to 3, or 0 to choose automatically.</summary>
-        public int UserRequestedTeamNumber { get; set; }
+        public Int32 UserRequestedTeamNumber { get; set; }
 
         public void Start(GameDefinition gameDefinition)
         {
@@ -71,11 +71,11 @@ namespace LazerTagHostLibrary
             {
                 CancelJobs();
                 GameDefinition = gameDefinition;
-                GameID = (byte)_random.Next(0x100);
+                GameID = (Byte)_random.Next(0x100);
                 Players.Clear();
                 Teams.Reset(gameDefinition.TeamCount);
                 State = new GameState { ScenarioLoaded = true, GameBeingAnnounced = true, CanStartCountdown = true };
-                SetStatus(string.Format("Announcing {0}…", gameDefinition.GameTypeInfo));
+                SetStatus(String.Format("Announcing {0}…", gameDefinition.GameTypeInfo));
                 _announceJob = Repeat(AnnounceInterval, Announce);
                 HostingStateChanged.Raise(this);
                 PlayerListChanged.Raise(this);
@@ -215,9 +215,9 @@ namespace LazerTagHostLibrary
                     PlayerListChanged.Raise(this);
                     return;
                 }
-                packet = new Packet((byte)PacketType.Countdown, GameID, Bcd.FromInt(_countdownSeconds),
+                packet = new Packet((Byte)PacketType.Countdown, GameID, Bcd.FromInt(_countdownSeconds),
                                     CountTeamPlayers(1), CountTeamPlayers(2), CountTeamPlayers(3));
-                if (!State.GameInProgress) SetStatus(string.Format("Countdown {0}", _countdownSeconds));
+                if (!State.GameInProgress) SetStatus(String.Format("Countdown {0}", _countdownSeconds));
                 _countdownSeconds--;
             }
             _protocol.Send(packet);
@@ -233,7 +233,7 @@ namespace LazerTagHostLibrary
                 // In turn: the next ID after the one asked last, wrapping around.
                 var next = outstanding.FirstOrDefault(player => player.PlayerID.ID > _lastRequestedID) ?? outstanding[0];
                 _lastRequestedID = next.PlayerID.ID;
-                packet = new Packet((byte)PacketType.RequestTagReport, GameID, (byte)next.PlayerID.ID);
+                packet = new Packet((Byte)PacketType.RequestTagReport, GameID, (Byte)next.PlayerID.ID);
             }
             _protocol.Send(packet);
         }
@@ -246,7 +246,7 @@ namespace LazerTagHostLibrary
         {
             var definition = GameDefinition;
             var type = definition.GameTypeInfo;
-            var code = (byte)(type.AnnounceCode + (type.TeamCount == 0 ? definition.TeamCount - 1 : 0));
+            var code = (Byte)(type.AnnounceCode + (type.TeamCount == 0 ? definition.TeamCount - 1 : 0));
             var reloads = Bcd.FromInt(definition.ReloadCount);
             var megaTags = Bcd.FromInt(definition.MegaTagCount);
 
@@ -257,7 +257,7 @@ namespace LazerTagHostLibrary
                          Flag(definition.SupplyZonesUnneutralize, 0x20) | Flag(definition.SupplyZonesRestoreTags, 0x10) |
                          (definition.TeamCount & 0x03);
             yield return new Packet(code, GameID, Bcd.FromInt(definition.GameLengthMinutes), Bcd.FromInt(definition.TagCount), reloads,
-                                    Bcd.FromInt(definition.ShieldSeconds), megaTags, (byte)flags1, (byte)flags2);
+                                    Bcd.FromInt(definition.ShieldSeconds), megaTags, (Byte)flags1, (Byte)flags2);
 
             if (!type.IsEnhancedGame) yield break;
             var reloadAmmo = Math.Min(definition.ReloadCount, 0xFFFF);
@@ -265,21 +265,21 @@ namespace LazerTagHostLibrary
                          Flag(definition.AllowFullAutomatic, 0x20) | Flag(definition.UseStandardBeacons, 0x10) |
                          Flag(definition.DisableRoutineBeacons, 0x08) | Flag(definition.DisableTagReceivedBeacons, 0x04) |
                          Flag(definition.SupplyZonesRestoreShields, 0x02) | Flag(definition.SupplyZonesRestoreAmmo, 0x01);
-            yield return new Packet((byte)PacketType.AnnounceEnhancedRules, GameID, Bcd.FromInt(definition.StartingAmmo),
-                                    (byte)(reloadAmmo >> 8), (byte)reloadAmmo, Bcd.FromInt(definition.SleepTimeout), (byte)flags3);
+            yield return new Packet((Byte)PacketType.AnnounceEnhancedRules, GameID, Bcd.FromInt(definition.StartingAmmo),
+                                    (Byte)(reloadAmmo >> 8), (Byte)reloadAmmo, Bcd.FromInt(definition.SleepTimeout), (Byte)flags3);
         }
 
-        private static int Flag(bool value, int flag)
+        private static Int32 Flag(Boolean value, Int32 flag)
         {
             return value ? flag : 0;
         }
 
-        private byte CountTeamPlayers(int teamNumber)
+        private Byte CountTeamPlayers(Int32 teamNumber)
         {
-            return (byte)Players.Count(player => player.PlayerID.ID / 8 == teamNumber);
+            return (Byte)Players.Count(player => player.Confirmed && !player.Dropped && player.PlayerID.ID / 8 == teamNumber);
         }
 
-        private void ProtocolPacketReceived(object sender, PacketReceivedEventArgs e)
+        private void ProtocolPacketReceived(Object sender, PacketReceivedEventArgs e)
         {
             var packet = e.Packet;
             // Every packet the host reads starts with the game ID; other games' packets are ignored.
@@ -302,11 +302,11 @@ namespace LazerTagHostLibrary
             }
             catch (Exception ex)
             {
-                Log.Add(string.Format("GameHost could not handle packet {0}.", packet), ex);
+                Log.Add(String.Format("GameHost could not handle packet {0}.", packet), ex);
             }
         }
 
-        private void RequestJoinGame(byte taggerID, int teamWanted)
+        private void RequestJoinGame(Byte taggerID, Int32 teamWanted)
         {
             Packet reply;
             lock (_lock)
@@ -317,7 +317,7 @@ namespace LazerTagHostLibrary
                 var playerID = player != null ? player.PlayerID : ChoosePlayerID(teamWanted);
                 if (playerID == null)
                 {
-                    reply = new Packet((byte)PacketType.AssignPlayerFail, GameID, taggerID);
+                    reply = new Packet((Byte)PacketType.AssignPlayerFail, GameID, taggerID);
                 }
                 else
                 {
@@ -332,14 +332,14 @@ namespace LazerTagHostLibrary
                             HostingStateChanged.Raise(this);
                         }
                     }
-                    reply = new Packet((byte)PacketType.AssignPlayer, GameID, taggerID, (byte)playerID.ID);
+                    reply = new Packet((Byte)PacketType.AssignPlayer, GameID, taggerID, (Byte)playerID.ID);
                 }
             }
             _protocol.Send(reply);
             PlayerListChanged.Raise(this);
         }
 
-        private PlayerID ChoosePlayerID(int teamWanted)
+        private PlayerID ChoosePlayerID(Int32 teamWanted)
         {
             var definition = GameDefinition;
             if (!definition.IsTeamGame)
@@ -348,7 +348,7 @@ namespace LazerTagHostLibrary
                                  .FirstOrDefault(id => Players.GetPlayerByID(id) == null);
             }
 
-            int teamNumber;
+            Int32 teamNumber;
             if (UserRequestedTeamNumber >= 1 && UserRequestedTeamNumber <= definition.TeamCount)
                 teamNumber = UserRequestedTeamNumber;
             else if (teamWanted >= 1 && teamWanted <= definition.TeamCount)
@@ -360,7 +360,7 @@ namespace LazerTagHostLibrary
                              .FirstOrDefault(id => Players.GetPlayerByID(id) == null);
         }
 
-        private void AckPlayerAssignment(byte taggerID)
+        private void AckPlayerAssignment(Byte taggerID)
         {
             lock (_lock)
             {
@@ -413,7 +413,7 @@ namespace LazerTagHostLibrary
             return Players.Where(player => player.Confirmed && !player.Dropped && !player.AllTagReportsReceived());
         }
 
-        private bool CheckAllTagReportsReceived()
+        private Boolean CheckAllTagReportsReceived()
         {
             if (State.AllTagReportsReceived) return true;
             if (!State.GameOver || OutstandingPlayers().Any()) return false;
@@ -444,13 +444,13 @@ namespace LazerTagHostLibrary
                 team.Rank = 1 + teams.Count(other => other.Score > team.Score);
         }
 
-        private bool IsOpponent(Player tagger, Player victim)
+        private Boolean IsOpponent(Player tagger, Player victim)
         {
             if (tagger == victim) return false;
             return !GameDefinition.IsTeamGame || tagger.PlayerID.ID / 8 != victim.PlayerID.ID / 8;
         }
 
-        private void SetStatus(string status)
+        private void SetStatus(String status)
         {
             if (Status == status) return;
             Status = status;
