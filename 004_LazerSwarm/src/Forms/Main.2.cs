@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using LazerTagHostLibrary;
 using Elnelia;
+using LazerSwarm.Controls;
 using LazerSwarm.LazerTag;
 using Elnelia.Logging;
 
@@ -380,8 +381,8 @@ namespace LazerSwarm.Forms
 
 			// find the player control
 			LazerTag.PlayerID playerID = (LazerTag.PlayerID)SoloPlayerID.FromID((int)destinationPlayer.PlayerID);
-			// Slot i holds solo player number i + 1, and player numbers start at ID 8: ID 8 maps to _playerControls[0].
-			var playerControl = _playerControls[(int)playerID - 8];
+			// Solo player IDs start at 8: ID 8 maps to _playerControls[0].
+			PlayerControl playerControl = _playerControls[(int)playerID - 8];
 
 			// update the player control
 			playerControl.PlayerName = destinationPlayer.DisplayName;

@@ -12,7 +12,7 @@ namespace LazerSwarm.LazerTag
         {
             public PlayerID PlayerID { get; set; }
 
-            public int TagCount { get; set; }
+            public Int32 TagCount { get; set; }
 
             public Signature ToSignature()
             {
@@ -28,35 +28,35 @@ namespace LazerSwarm.LazerTag
 
         public class SpecialAttackData : PacketData
         {
-            public int GameID { get; set; }
+            public Int32 GameID { get; set; }
 
             public PlayerID PlayerID { get; set; }
 
-            public int Flags { get; set; }
+            public Int32 Flags { get; set; }
 
-            public int Strength { get; set; }
+            public Int32 Strength { get; set; }
 
             public override Packet ToPacket()
             {
-                return new Packet((byte)PacketType.SpecialAttack, (byte)GameID, (byte)PlayerID.ID, (byte)Flags, (byte)Strength);
+                return new Packet((Byte)PacketType.SpecialAttack, (Byte)GameID, (Byte)PlayerID.ID, (Byte)Flags, (Byte)Strength);
             }
         }
 
         public class TextMessageData : PacketData
         {
-            public const int MaximumLength = 10;
+            public const Int32 MaximumLength = 10;
 
-            public TextMessageData(string text)
+            public TextMessageData(String text)
             {
                 text = LazerTagString.Sanitize(text);
                 Text = text.Length > MaximumLength ? text.Substring(0, MaximumLength) : text;
             }
 
-            public string Text { get; private set; }
+            public String Text { get; private set; }
 
             public override Packet ToPacket()
             {
-                return new Packet((byte)PacketType.TextMessage, Encoding.ASCII.GetBytes(Text));
+                return new Packet((Byte)PacketType.TextMessage, Encoding.ASCII.GetBytes(Text));
             }
         }
     }
@@ -66,14 +66,14 @@ namespace LazerSwarm.LazerTag
     {
         private static readonly Regex Invalid = new Regex(@"[^0-9a-zA-Z !\-\.:\?_~]");
 
-        public static bool IsValid(string text)
+        public static Boolean IsValid(String text)
         {
             return !Invalid.IsMatch(text);
         }
 
-        public static string Sanitize(string text)
+        public static String Sanitize(String text)
         {
-            return Invalid.Replace(text ?? string.Empty, string.Empty);
+            return Invalid.Replace(text ?? String.Empty, String.Empty);
         }
     }
 

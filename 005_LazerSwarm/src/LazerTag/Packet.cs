@@ -41,15 +41,15 @@ namespace LazerSwarm.LazerTag
     /// </summary>
     public class Packet
     {
-        public Packet(byte code, params byte[] data)
+        public Packet(Byte code, params Byte[] data)
         {
             Code = code;
-            Data = new List<byte>(data);
+            Data = new List<Byte>(data);
         }
 
-        public byte Code { get; private set; }
+        public Byte Code { get; private set; }
 
-        public List<byte> Data { get; private set; }
+        public List<Byte> Data { get; private set; }
 
         public PacketType Type
         {
@@ -61,9 +61,9 @@ namespace LazerSwarm.LazerTag
             }
         }
 
-        public byte Checksum
+        public Byte Checksum
         {
-            get { return (byte)(Code + Data.Sum(b => b)); }
+            get { return (Byte)(Code + Data.Sum(b => b)); }
         }
 
         public IEnumerable<Signature> ToSignatures()
@@ -74,9 +74,9 @@ namespace LazerSwarm.LazerTag
             yield return new Signature((UInt16)(0x100 | Checksum), 9);
         }
 
-        public override string ToString()
+        public override String ToString()
         {
-            return string.Format("{0} 0x{1:X2}: {2}", Type, Code, string.Join(" ", Data.Select(b => b.ToString("X2"))));
+            return String.Format("{0} 0x{1:X2}: {2}", Type, Code, String.Join(" ", Data.Select(b => b.ToString("X2"))));
         }
     }
 
@@ -85,13 +85,13 @@ namespace LazerSwarm.LazerTag
     /// </summary>
     public static class Bcd
     {
-        public static byte FromInt(int value)
+        public static Byte FromInt(Int32 value)
         {
             if (value < 0 || value > 99) return 0xFF;
-            return (byte)(value / 10 << 4 | value % 10);
+            return (Byte)(value / 10 << 4 | value % 10);
         }
 
-        public static int ToInt(byte bcd)
+        public static Int32 ToInt(Byte bcd)
         {
             return (bcd >> 4) * 10 + (bcd & 0x0F);
         }

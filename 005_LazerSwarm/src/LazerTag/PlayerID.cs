@@ -8,55 +8,55 @@ namespace LazerSwarm.LazerTag
     /// </summary>
     public class PlayerID : IEquatable<PlayerID>, IFormattable
     {
-        protected PlayerID(int id)
+        protected PlayerID(Int32 id)
         {
             if (id < 0 || id > 31) throw new ArgumentOutOfRangeException("id", id, "A player ID is 0 to 31.");
             ID = id;
         }
 
-        public int ID { get; private set; }
+        public Int32 ID { get; private set; }
 
-        public static PlayerID FromID(int id)
+        public static PlayerID FromID(Int32 id)
         {
             return new PlayerID(id);
         }
 
-        public static explicit operator int(PlayerID playerID)
+        public static explicit operator Int32(PlayerID playerID)
         {
             return playerID.ID;
         }
 
-        public static explicit operator PlayerID(int id)
+        public static explicit operator PlayerID(Int32 id)
         {
             return FromID(id);
         }
 
-        public bool Equals(PlayerID other)
+        public Boolean Equals(PlayerID other)
         {
             return !ReferenceEquals(other, null) && other.ID == ID;
         }
 
-        public override bool Equals(object obj)
+        public override Boolean Equals(Object obj)
         {
             return Equals(obj as PlayerID);
         }
 
-        public override int GetHashCode()
+        public override Int32 GetHashCode()
         {
             return ID;
         }
 
-        public override string ToString()
+        public override String ToString()
         {
             return ToString(null, null);
         }
 
-        public string ToString(string format, IFormatProvider formatProvider)
+        public String ToString(String format, IFormatProvider formatProvider)
         {
             return format == "L" ? LongFormat() : ID.ToString(formatProvider);
         }
 
-        protected virtual string LongFormat()
+        protected virtual String LongFormat()
         {
             return "ID " + ID;
         }
@@ -64,24 +64,24 @@ namespace LazerSwarm.LazerTag
 
     public class SoloPlayerID : PlayerID
     {
-        private SoloPlayerID(int id) : base(id)
+        private SoloPlayerID(Int32 id) : base(id)
         {
         }
 
         /// <summary>1 to 24.</summary>
-        public int PlayerNumber { get { return ID - 7; } }
+        public Int32 PlayerNumber { get { return ID - 7; } }
 
-        public new static SoloPlayerID FromID(int id)
+        public new static SoloPlayerID FromID(Int32 id)
         {
             return new SoloPlayerID(id);
         }
 
-        public static SoloPlayerID FromPlayerNumber(int playerNumber)
+        public static SoloPlayerID FromPlayerNumber(Int32 playerNumber)
         {
             return new SoloPlayerID(playerNumber + 7);
         }
 
-        protected override string LongFormat()
+        protected override String LongFormat()
         {
             return "Player " + PlayerNumber;
         }
@@ -89,28 +89,28 @@ namespace LazerSwarm.LazerTag
 
     public class TeamPlayerID : PlayerID
     {
-        private TeamPlayerID(int id) : base(id)
+        private TeamPlayerID(Int32 id) : base(id)
         {
         }
 
-        public int TeamNumber { get { return ID / 8; } }
+        public Int32 TeamNumber { get { return ID / 8; } }
 
         /// <summary>1 to 8 within the team.</summary>
-        public int PlayerNumber { get { return ID % 8 + 1; } }
+        public Int32 PlayerNumber { get { return ID % 8 + 1; } }
 
-        public new static TeamPlayerID FromID(int id)
+        public new static TeamPlayerID FromID(Int32 id)
         {
             return new TeamPlayerID(id);
         }
 
-        public static TeamPlayerID FromTeamAndPlayerNumber(int teamNumber, int playerNumber)
+        public static TeamPlayerID FromTeamAndPlayerNumber(Int32 teamNumber, Int32 playerNumber)
         {
             return new TeamPlayerID(teamNumber * 8 + playerNumber - 1);
         }
 
-        protected override string LongFormat()
+        protected override String LongFormat()
         {
-            return string.Format("Team {0}, Player {1}", TeamNumber, PlayerNumber);
+            return String.Format("Team {0}, Player {1}", TeamNumber, PlayerNumber);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace LazerSwarm.LazerTag
     public class Protocol
     {
         private readonly IDriver _driver;
-        private readonly object _sendLock = new object();
+        private readonly Object _sendLock = new Object();
         private Packet _incoming;
 
         public Protocol(IDriver driver)
@@ -56,7 +56,7 @@ namespace LazerSwarm.LazerTag
             }
         }
 
-        private void DriverSignatureReceived(object sender, SignatureReceivedEventArgs e)
+        private void DriverSignatureReceived(Object sender, SignatureReceivedEventArgs e)
         {
             var signature = e.Signature;
             Packet complete = null;
@@ -64,7 +64,7 @@ namespace LazerSwarm.LazerTag
             {
                 if (signature.Type == SignatureType.Packet)
                 {
-                    var value = (byte)(signature.Data & 0xFF);
+                    var value = (Byte)(signature.Data & 0xFF);
                     if (_incoming != null && _incoming.Data.Count > 0 && value == _incoming.Checksum)
                     {
                         complete = _incoming;
@@ -79,7 +79,7 @@ namespace LazerSwarm.LazerTag
                 }
                 else if (signature.Type == SignatureType.Data && _incoming != null)
                 {
-                    _incoming.Data.Add((byte)signature.Data);
+                    _incoming.Data.Add((Byte)signature.Data);
                 }
             }
 

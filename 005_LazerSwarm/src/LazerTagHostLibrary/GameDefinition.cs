@@ -1,3 +1,4 @@
+using System;
 using System.Xml.Serialization;
 
 namespace LazerTagHostLibrary
@@ -23,7 +24,7 @@ namespace LazerTagHostLibrary
         }
 
         /// <summary>The ShortName of a game type.</summary>
-        public string GameType { get; set; }
+        public String GameType { get; set; }
 
         [XmlIgnore]
         public GameTypeInfo GameTypeInfo
@@ -31,40 +32,40 @@ namespace LazerTagHostLibrary
             get { return GameTypes.Find(GameType); }
         }
 
-        public int TeamCount { get; set; }
-        public int CountdownTimeSeconds { get; set; }
-        public int GameLengthMinutes { get; set; }
-        public int TagCount { get; set; }
-        public int ReloadCount { get; set; }
-        public int ShieldSeconds { get; set; }
-        public int MegaTagCount { get; set; }
-        public bool NeutralizeAfterTenTags { get; set; }
-        public bool TeamTags { get; set; }
-        public bool MedicMode { get; set; }
-        public bool SlowTags { get; set; }
-        public bool HuntThePrey { get; set; }
-        public bool ReverseHuntDirection { get; set; }
-        public bool ContestedZones { get; set; }
-        public bool Neutralize { get; set; }
-        public bool SupplyZonesUnneutralize { get; set; }
-        public bool SupplyZonesRestoreTags { get; set; }
-        public bool SupplyZonesRestoreAmmo { get; set; }
-        public bool SupplyZonesRestoreShields { get; set; }
-        public bool UseStandardBeacons { get; set; }
-        public bool DisableRoutineBeacons { get; set; }
-        public bool DisableTagReceivedBeacons { get; set; }
-        public bool ShieldButtonHold { get; set; }
-        public bool AutomaticReload { get; set; }
-        public bool AllowFullAutomatic { get; set; }
-        public int StartingAmmo { get; set; }
-        public int SleepTimeout { get; set; }
+        public Int32 TeamCount { get; set; }
+        public Int32 CountdownTimeSeconds { get; set; }
+        public Int32 GameLengthMinutes { get; set; }
+        public Int32 TagCount { get; set; }
+        public Int32 ReloadCount { get; set; }
+        public Int32 ShieldSeconds { get; set; }
+        public Int32 MegaTagCount { get; set; }
+        public Boolean NeutralizeAfterTenTags { get; set; }
+        public Boolean TeamTags { get; set; }
+        public Boolean MedicMode { get; set; }
+        public Boolean SlowTags { get; set; }
+        public Boolean HuntThePrey { get; set; }
+        public Boolean ReverseHuntDirection { get; set; }
+        public Boolean ContestedZones { get; set; }
+        public Boolean Neutralize { get; set; }
+        public Boolean SupplyZonesUnneutralize { get; set; }
+        public Boolean SupplyZonesRestoreTags { get; set; }
+        public Boolean SupplyZonesRestoreAmmo { get; set; }
+        public Boolean SupplyZonesRestoreShields { get; set; }
+        public Boolean UseStandardBeacons { get; set; }
+        public Boolean DisableRoutineBeacons { get; set; }
+        public Boolean DisableTagReceivedBeacons { get; set; }
+        public Boolean ShieldButtonHold { get; set; }
+        public Boolean AutomaticReload { get; set; }
+        public Boolean AllowFullAutomatic { get; set; }
+        public Int32 StartingAmmo { get; set; }
+        public Int32 SleepTimeout { get; set; }
 
-        public bool IsTeamGame
+        public Boolean IsTeamGame
         {
             get { return TeamCount > 1; }
         }
 
-        public bool SupplyZones
+        public Boolean SupplyZones
         {
             get { return SupplyZonesRestoreTags || SupplyZonesUnneutralize || SupplyZonesRestoreAmmo || SupplyZonesRestoreShields; }
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -8,34 +9,34 @@ namespace LazerTagHostLibrary
     /// </summary>
     public class GameTypeInfo
     {
-        public string ShortName { get; internal set; }
-        public string Name { get; internal set; }
-        public int SortOrder { get; internal set; }
+        public String ShortName { get; internal set; }
+        public String Name { get; internal set; }
+        public Int32 SortOrder { get; internal set; }
         /// <summary>The announce code for one team; types with a team choice add teams - 1.</summary>
-        public byte AnnounceCode { get; internal set; }
+        public Byte AnnounceCode { get; internal set; }
         /// <summary>0 lets the user pick 1 to 3 teams.</summary>
-        public int TeamCount { get; internal set; }
-        public bool IsCustomGame { get; internal set; }
-        public bool IsEnhancedGame { get; internal set; }
-        public bool HuntThePrey { get; internal set; }
-        public bool ReverseHuntDirection { get; internal set; }
-        public bool ContestedZones { get; internal set; }
-        public bool SupplyZonesRestoreTags { get; internal set; }
-        public bool SupplyZonesUnneutralize { get; internal set; }
-        public bool Neutralize { get; internal set; }
-        public bool NeutralizeAfterTenTags { get; internal set; }
-        public bool DefaultTeamTags { get; internal set; }
-        public bool DefaultSlowTags { get; internal set; }
-        public bool DefaultMedicMode { get; internal set; }
-        public int DefaultGameLengthMinutes { get; internal set; }
-        public int DefaultTagCount { get; internal set; }
-        public int DefaultShieldSeconds { get; internal set; }
-        public int DefaultReloadCount { get; internal set; }
-        public int DefaultMegaTagCount { get; internal set; }
+        public Int32 TeamCount { get; internal set; }
+        public Boolean IsCustomGame { get; internal set; }
+        public Boolean IsEnhancedGame { get; internal set; }
+        public Boolean HuntThePrey { get; internal set; }
+        public Boolean ReverseHuntDirection { get; internal set; }
+        public Boolean ContestedZones { get; internal set; }
+        public Boolean SupplyZonesRestoreTags { get; internal set; }
+        public Boolean SupplyZonesUnneutralize { get; internal set; }
+        public Boolean Neutralize { get; internal set; }
+        public Boolean NeutralizeAfterTenTags { get; internal set; }
+        public Boolean DefaultTeamTags { get; internal set; }
+        public Boolean DefaultSlowTags { get; internal set; }
+        public Boolean DefaultMedicMode { get; internal set; }
+        public Int32 DefaultGameLengthMinutes { get; internal set; }
+        public Int32 DefaultTagCount { get; internal set; }
+        public Int32 DefaultShieldSeconds { get; internal set; }
+        public Int32 DefaultReloadCount { get; internal set; }
+        public Int32 DefaultMegaTagCount { get; internal set; }
         /// <summary>Set by the program for the types that the user chose to hide.</summary>
-        public bool Hidden { get; set; }
+        public Boolean Hidden { get; set; }
 
-        public override string ToString()
+        public override String ToString()
         {
             return Name;
         }
@@ -65,13 +66,13 @@ namespace LazerTagHostLibrary
             return Types;
         }
 
-        public static GameTypeInfo Find(string shortName)
+        public static GameTypeInfo Find(String shortName)
         {
             return Types.FirstOrDefault(type => type.ShortName == shortName);
         }
 
-        private static GameTypeInfo Create(string shortName, string name, byte announceCode, int teamCount, bool custom, bool enhanced,
-                                           bool huntThePrey, bool contestedZones, int minutes, int tags, int shieldSeconds, int reloads, int megaTags)
+        private static GameTypeInfo Create(String shortName, String name, Byte announceCode, Int32 teamCount, Boolean custom, Boolean enhanced,
+                                           Boolean huntThePrey, Boolean contestedZones, Int32 minutes, Int32 tags, Int32 shieldSeconds, Int32 reloads, Int32 megaTags)
         {
             return new GameTypeInfo
             {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,50 +11,50 @@ namespace LazerTagHostLibrary
     /// </summary>
     public class Player
     {
-        private readonly bool[] _teamReportsExpected = new bool[4];
-        private readonly bool[] _teamReportsReceived = new bool[4];
+        private readonly Boolean[] _teamReportsExpected = new Boolean[4];
+        private readonly Boolean[] _teamReportsReceived = new Boolean[4];
 
-        internal Player(byte taggerID, PlayerID playerID)
+        internal Player(Byte taggerID, PlayerID playerID)
         {
             TaggerID = taggerID;
             PlayerID = playerID;
-            TagCounts = new int[32];
+            TagCounts = new Int32[32];
         }
 
-        public byte TaggerID { get; private set; }
+        public Byte TaggerID { get; private set; }
 
         public PlayerID PlayerID { get; private set; }
 
-        public string Name { get; set; }
+        public String Name { get; set; }
 
-        public string DisplayName
+        public String DisplayName
         {
-            get { return string.IsNullOrWhiteSpace(Name) ? PlayerID.ToString("L", null) : Name; }
+            get { return String.IsNullOrWhiteSpace(Name) ? PlayerID.ToString("L", null) : Name; }
         }
 
-        public bool Confirmed { get; internal set; }
+        public Boolean Confirmed { get; internal set; }
 
-        public bool Dropped { get; internal set; }
+        public Boolean Dropped { get; internal set; }
 
         /// <summary>How often this player tagged each player, by the victim's ID.</summary>
-        public int[] TagCounts { get; private set; }
+        public Int32[] TagCounts { get; private set; }
 
-        public int TagsReceived { get; private set; }
+        public Int32 TagsReceived { get; private set; }
 
-        public bool Survived { get; private set; }
+        public Boolean Survived { get; private set; }
 
-        public int Score { get; internal set; }
+        public Int32 Score { get; internal set; }
 
-        public int Rank { get; internal set; }
+        public Int32 Rank { get; internal set; }
 
-        internal bool TagSummaryReceived { get; private set; }
+        internal Boolean TagSummaryReceived { get; private set; }
 
-        public bool AllTagReportsReceived()
+        public Boolean AllTagReportsReceived()
         {
             return TagSummaryReceived && Enumerable.Range(1, 3).All(team => !_teamReportsExpected[team] || _teamReportsReceived[team]);
         }
 
-        internal void ReceiveTagSummary(int tagsReceived, byte flags)
+        internal void ReceiveTagSummary(Int32 tagsReceived, Byte flags)
         {
             TagsReceived = tagsReceived;
             Survived = (flags & 0x01) != 0;
@@ -62,7 +63,7 @@ namespace LazerTagHostLibrary
             TagSummaryReceived = true;
         }
 
-        internal void ReceiveTeamTagReport(int team)
+        internal void ReceiveTeamTagReport(Int32 team)
         {
             _teamReportsReceived[team] = true;
         }
@@ -78,7 +79,7 @@ namespace LazerTagHostLibrary
                 return _players.FirstOrDefault(player => player.PlayerID.Equals(playerID));
         }
 
-        internal Player GetPlayerByTaggerID(byte taggerID)
+        internal Player GetPlayerByTaggerID(Byte taggerID)
         {
             lock (_players)
                 return _players.FirstOrDefault(player => player.TaggerID == taggerID);
@@ -110,19 +111,19 @@ namespace LazerTagHostLibrary
 
     public class Team
     {
-        internal Team(int number, IEnumerable<Player> players)
+        internal Team(Int32 number, IEnumerable<Player> players)
         {
             Number = number;
             Players = players;
         }
 
-        public int Number { get; private set; }
+        public Int32 Number { get; private set; }
 
         public IEnumerable<Player> Players { get; private set; }
 
-        public int Score { get; internal set; }
+        public Int32 Score { get; internal set; }
 
-        public int Rank { get; internal set; }
+        public Int32 Rank { get; internal set; }
     }
 
     /// <summary>
@@ -144,7 +145,7 @@ namespace LazerTagHostLibrary
             return Players.GetPlayerByID(playerID);
         }
 
-        internal void Reset(int teamCount)
+        internal void Reset(Int32 teamCount)
         {
             lock (_teams)
             {

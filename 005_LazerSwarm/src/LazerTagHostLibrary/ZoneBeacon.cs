@@ -15,7 +15,7 @@ namespace LazerTagHostLibrary
 
         private readonly Protocol _protocol;
         private readonly Stopwatch _sinceLastSend = new Stopwatch();
-        private bool _started;
+        private Boolean _started;
 
         public ZoneBeacon(Protocol protocol)
         {
@@ -26,7 +26,7 @@ namespace LazerTagHostLibrary
         public ZoneType ZoneType { get; set; }
 
         /// <summary>0 neutral, 1 to 3 a team.</summary>
-        public int TeamNumber { get; set; }
+        public Int32 TeamNumber { get; set; }
 
         public void Start()
         {
@@ -43,7 +43,7 @@ namespace LazerTagHostLibrary
         {
             if (!_started || (_sinceLastSend.IsRunning && _sinceLastSend.Elapsed < Interval)) return;
             _sinceLastSend.Restart();
-            _protocol.Send(new Signature((UInt16)((int)ZoneType << 2 | TeamNumber), 5, true));
+            _protocol.Send(new Signature((UInt16)((Int32)ZoneType << 2 | TeamNumber), 5, true));
         }
     }
 }

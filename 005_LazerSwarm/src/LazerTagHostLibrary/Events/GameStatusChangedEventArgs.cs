@@ -4,11 +4,11 @@ namespace LazerTagHostLibrary.Events
 {
     public class GameStatusChangedEventArgs : EventArgs
     {
-        public GameStatusChangedEventArgs(string status)
+        public GameStatusChangedEventArgs(String status)
         {
             Status = status;
         }
 
-        public string Status { get; private set; }
+        public String Status { get; private set; }
     }
 }
