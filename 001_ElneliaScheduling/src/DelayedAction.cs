@@ -10,6 +10,7 @@ namespace Elnelia.Scheduling
     {
         private readonly Timer _timer;
         private readonly Action _action;
+        private bool _elapsed;
 
         /// <summary>
         /// Constructs a new delayed action and starts the timer.
@@ -37,10 +38,11 @@ namespace Elnelia.Scheduling
         /// <summary>
         /// Whether the action has elapsed.
         /// </summary>
-        public bool Elapsed { get { return !_timer.Enabled; } }
+        public bool Elapsed { get { return _elapsed; } }
 
         private void TimerElapsed(object sender, ElapsedEventArgs e)
         {
+            _elapsed = true;
             _action.Invoke();
         }
     }

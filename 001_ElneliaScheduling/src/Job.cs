@@ -75,17 +75,23 @@ namespace Elnelia.Scheduling
             this.ActualStartTime = DateTimeOffset.UtcNow;
             // A null task is allowed; the job still records its start time and, if recurring,
             // advances its next start.
-            if (this.Task != null)
+            try
             {
-                this.Task.Execute(this);
+                if (this.Task != null)
+                {
+                    this.Task.Execute(this);
+                }
             }
-            // If this is to be a recurring task, add to the start time.
-            if (this.Recurring)
+            finally
             {
-                // Example: a run that began at 10:00:00 with a 5 minute interval sets StartTime to
-                // 10:05:00, even if the task took 2 minutes. Lateness carries forward, so runs
-                // drift rather than catching up.
-                this.StartTime = this.ActualStartTime + this.Interval;
+                // If this is to be a recurring task, add to the start time, even if the task threw.
+                if (this.Recurring)
+                {
+                    // Example: a run that began at 10:00:00 with a 5 minute interval sets StartTime
+                    // to 10:05:00, even if the task took 2 minutes. Lateness carries forward, so
+                    // runs drift rather than catching up.
+                    this.StartTime = this.ActualStartTime + this.Interval;
+                }
             }
         }
     }

@@ -84,32 +84,36 @@ namespace Elnelia.Scheduling
         // Adds a job to the queue.
         private Job AddJob(Job job)
         {
-            _jobs.Add(job);
-            ScheduleTimer();
+            // Callers and the timer's pool thread share the list and the current job, so each
+            // change holds the list's lock.
+            lock (_jobs)
+            {
+                _jobs.Add(job);
+                ScheduleTimer();
+            }
             return job;
         }
 
         // Removes a job from the queue
         private void RemoveJob(Job job)
         {
-            _jobs.Remove(job);
-            // Clearing the current job makes the next ScheduleTimer pick a fresh earliest job. The
-            // timer is not stopped here, so it may still fire once; TimerElapsed then finds no
-            // current job and only reschedules.
-            if (_currentJob == job)
+            lock (_jobs)
             {
-                _currentJob = null;
+                _jobs.Remove(job);
+                // The timer is not stopped here, so it may still fire once; TimerElapsed then
+                // finds no current job and only reschedules.
+                if (_currentJob == job)
+                {
+                    _currentJob = null;
+                }
             }
         }
 
-        // Schedules the next timer event.
+        // Schedules the next timer event. Callers hold the list's lock.
         private void ScheduleTimer()
         {
-            // Get the first job
-            if (_currentJob == null)
-            {
-                _currentJob = GetNextJob();
-            }
+            // Get the earliest job, which may be one added since the timer was last armed.
+            _currentJob = GetNextJob();
             if (_currentJob == null)
             {
                 return;
@@ -149,23 +153,29 @@ namespace Elnelia.Scheduling
         // Run when the timer reaches the scheduled job time. Runs the job in the background.
         private void TimerElapsed(object source, ElapsedEventArgs e)
         {
-            // A recurring job stays current after it runs, so it keeps running until cancelled
-            // even if others are due sooner.
             // Held in a local, since a task that cancels its own job clears _currentJob.
             var job = _currentJob;
-            if (job != null)
+            try
             {
-                // Start the job
-                job.Start();
-
-                // Remove the job if it's not recurring.
-                if (!job.Recurring)
+                if (job != null)
+                {
+                    // Start the job
+                    job.Start();
+                }
+            }
+            finally
+            {
+                // Remove the job if it's not recurring, even when its task threw.
+                if (job != null && !job.Recurring)
                 {
                     RemoveJob(job);
                 }
+                // Schedule the next job; a recurring one that just ran competes with the rest.
+                lock (_jobs)
+                {
+                    ScheduleTimer();
+                }
             }
-            // Schedule the next job.
-            ScheduleTimer();
         }
 
     }

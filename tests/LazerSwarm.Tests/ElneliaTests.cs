@@ -85,6 +85,62 @@ namespace LazerSwarm.Tests
         }
 
         [Fact]
+        public void TheEarliestJobRunsNextWhateverIsCurrent()
+        {
+            var order = new List<string>();
+            var bothRan = new CountdownEvent(2);
+            var scheduler = new Scheduler();
+            scheduler.ScheduleTask(new ActionTask(() => { lock (order) order.Add("late"); bothRan.Signal(); }), TimeSpan.FromMilliseconds(600));
+            scheduler.ScheduleTask(new ActionTask(() => { lock (order) order.Add("early"); bothRan.Signal(); }), TimeSpan.FromMilliseconds(50));
+            Assert.True(bothRan.Wait(Wait));
+            Assert.Equal(new[] { "early", "late" }, order);
+
+            var otherRan = new ManualResetEventSlim();
+            var recurring = scheduler.ScheduleTaskRecurring(new ActionTask(() => { }), TimeSpan.Zero, TimeSpan.FromMilliseconds(20));
+            scheduler.ScheduleTask(new ActionTask(otherRan.Set), TimeSpan.FromMilliseconds(100));
+            Assert.True(otherRan.Wait(Wait));
+            scheduler.CancelJob(recurring);
+        }
+
+        [Fact]
+        public void ATaskThatThrowsLeavesTheSchedulerRunning()
+        {
+            var scheduler = new Scheduler();
+            var runs = 0;
+            var recurring = scheduler.ScheduleTaskRecurring(new ActionTask(() => { Interlocked.Increment(ref runs); throw new InvalidOperationException(); }),
+                                                            TimeSpan.Zero, TimeSpan.FromMilliseconds(50));
+            scheduler.ScheduleTask(new ActionTask(() => { throw new InvalidOperationException(); }), TimeSpan.FromMilliseconds(10));
+            var nextRan = new ManualResetEventSlim();
+            scheduler.ScheduleTask(new ActionTask(nextRan.Set), TimeSpan.FromMilliseconds(300));
+
+            Assert.True(nextRan.Wait(Wait));
+            scheduler.CancelJob(recurring);
+            Assert.InRange(runs, 2, 20);
+        }
+
+        [Fact]
+        public void JobsAddedFromSeveralThreadsEachRunOnce()
+        {
+            var scheduler = new Scheduler();
+            var runs = new int[400];
+            var allRan = new CountdownEvent(runs.Length);
+            var adders = Enumerable.Range(0, 4).Select(adder => new Thread(() =>
+            {
+                for (var i = adder; i < runs.Length; i += 4)
+                {
+                    var index = i;
+                    scheduler.ScheduleTask(new ActionTask(() => { Interlocked.Increment(ref runs[index]); allRan.Signal(); }), TimeSpan.FromMilliseconds(i % 3));
+                }
+            })).ToList();
+            adders.ForEach(thread => thread.Start());
+            adders.ForEach(thread => thread.Join());
+
+            Assert.True(allRan.Wait(TimeSpan.FromSeconds(20)));
+            Thread.Sleep(100);
+            Assert.All(runs, count => Assert.Equal(1, count));
+        }
+
+        [Fact]
         public void DelayedActionRunsOnceOrNotAtAllWhenCancelled()
         {
             var ran = new ManualResetEventSlim();
