@@ -282,6 +282,13 @@ namespace LazerSwarm.Tests
             Blue
         }
 
+        private enum Size
+        {
+            Small,
+            Little = Small,
+            Large
+        }
+
         [Fact]
         public void EnumConstantsListSourceListsDescriptionsOrNames()
         {
@@ -289,6 +296,7 @@ namespace LazerSwarm.Tests
             Assert.Equal(new[] { "Bright red", "Blue" }, list.Select(pair => pair.Value));
             Assert.Equal(new[] { "Red", "Blue" }, list.Select(pair => pair.Key.ToString()));
             Assert.Throws<InvalidOperationException>(() => new EnumConstantsListSource<int>());
+            Assert.Equal(2, new EnumConstantsListSource<Size>().GetList().Count);
         }
     }
 
@@ -323,6 +331,11 @@ namespace LazerSwarm.Tests
             Assert.Equal(99, ((NumericUpDown)upDown).Maximum);
             upDown.UpButton();
             Assert.Equal(99, upDown.Value);
+            upDown.Maximum = 300;
+            upDown.Value = 255;
+            Assert.Equal("255", upDown.Text);
+
+            Assert.Equal(50, new NumericUpDownUnlimited { Value = 50 }.Value);
         }
 
         [Fact]
@@ -338,6 +351,9 @@ namespace LazerSwarm.Tests
             box.Text = "0x1A";
             box.Hex = false;
             Assert.Equal("26", box.Text);
+            box.Text = "10";
+            typeof(HexTextBox).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new CancelEventArgs() });
+            Assert.Equal(10, box.Value);
         }
 
         [Fact]

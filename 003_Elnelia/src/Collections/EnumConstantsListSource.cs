@@ -54,12 +54,12 @@ namespace Elnelia.Collections
         private void GetConstants()
         {
             _constants = new Dictionary<T, string>();
-            // Add throws on duplicates, so an enum with two names for the same value fails here.
+            // Two names for the same value give one entry.
             var enumValues = Enum.GetValues(typeof(T));
 
             foreach (T enumValue in enumValues)
             {
-                _constants.Add(enumValue, GetDescription(enumValue));
+                _constants[enumValue] = GetDescription(enumValue);
             }
         }
 

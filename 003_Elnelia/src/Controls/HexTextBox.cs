@@ -50,9 +50,9 @@ namespace Elnelia.Controls
 
         protected override void OnValidating(CancelEventArgs e)
         {
-            // Normalizes the text, so "ff" becomes "0xFF" and "5" becomes "0x05". Bad text cancels
-            // validation, which keeps focus in the box.
-            try { Text = DecToHex(HexToDec(Text)); }
+            // Normalizes the text in the current mode, so in hex "ff" becomes "0xFF" and "5" becomes
+            // "0x05". Bad text cancels validation, which keeps focus in the box.
+            try { Value = Hex ? HexToDec(Text) : Int32.Parse(Text); }
             catch (Exception) { e.Cancel = true; }
 
             base.OnValidating(e);

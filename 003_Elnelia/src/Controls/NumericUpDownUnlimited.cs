@@ -13,6 +13,12 @@ namespace Elnelia.Controls
         private bool _unlimited = true;
         private decimal _actualMaximum;
 
+        public NumericUpDownUnlimited()
+        {
+            // Applies the declared default, which the designer does not write out.
+            Maximum = 99;
+        }
+
         [Category("Appearance"), DefaultValue(true)]
         public bool Unlimited
         {
@@ -59,7 +65,7 @@ namespace Elnelia.Controls
         protected override void UpdateEditText()
         {
             // Shows UnlimitedText in place of the number for that step.
-            if (Value == UnlimitedValue)
+            if (Unlimited && (base.Value > _actualMaximum))
             {
                 try { Text = UnlimitedText; }
                 catch (FormatException) { }

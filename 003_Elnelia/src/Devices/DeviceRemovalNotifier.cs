@@ -58,10 +58,13 @@ namespace Elnelia.Devices
             // A second Dispose, or the finalizer after Dispose, does nothing.
             if (_disposed) return;
 
-            // Subscribers are only cleared on an explicit Dispose. The finalizer path still
-            // releases the native notifications below.
+            // Subscribers and the hook, which keeps this instance alive, are only cleared on an
+            // explicit Dispose. The finalizer path still releases the native notifications below.
             if (disposing)
+            {
                 DeviceRemoved = null;
+                _hookWindow.RemoveHook(MessageHook);
+            }
 
             // Releases every registration whatever its reference count.
             foreach (NotificationInfo notificationInfo in _notifications)
@@ -187,8 +190,8 @@ namespace Elnelia.Devices
             // The message is never marked handled, so it still reaches the window's other hooks.
             handled = false;
 
-            // Dispose does not detach this hook from the shared window, so a disposed instance has
-            // to ignore messages here.
+            // A message already being handed out when Dispose detaches this hook can still arrive,
+            // so a disposed instance ignores messages here.
             if (_disposed) return result;
 
             // Check for WM_DEVICECHANGE.

@@ -311,19 +311,18 @@ namespace Elnelia.Framework
         // Private methods:
         private void AddErrorMessage(string propertyName, string errorMessage)
         {
-            List<string> propertyErrors;
-            _errors.TryGetValue(propertyName, out propertyErrors);
-
-            if (propertyErrors == null)
+            // Under Validate's lock, so a background validation cannot interleave with this.
+            lock (_validateLock)
             {
-                propertyErrors = new List<string>();
+                List<string> propertyErrors;
+                _errors.TryGetValue(propertyName, out propertyErrors);
+
+                // A copy is changed, so readers never see a stored list being changed.
+                propertyErrors = propertyErrors == null ? new List<string>() : new List<string>(propertyErrors);
+                propertyErrors.Add(errorMessage);
+
+                _errors.AddOrUpdate(propertyName, propertyErrors, (key, value) => propertyErrors);
             }
-
-            // The list is changed in place before AddOrUpdate, so readers may see the new message
-            // before it is stored.
-            propertyErrors.Add(errorMessage);
-
-            _errors.AddOrUpdate(propertyName, propertyErrors, (key, value) => propertyErrors);
         }
 
         private static bool IsValueOrReferenceEqual<T>(T inputA, T inputB)

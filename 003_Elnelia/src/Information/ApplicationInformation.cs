@@ -8,7 +8,11 @@ namespace Elnelia.Information
         public static string ExecutablePath
         {
             // Read afresh from the current process's main module on each access.
-            get { return Process.GetCurrentProcess().MainModule.FileName; }
+            get
+            {
+                using (var process = Process.GetCurrentProcess())
+                    return process.MainModule.FileName;
+            }
         }
 
         public static string ExecutableFileName

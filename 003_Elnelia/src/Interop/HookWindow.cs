@@ -26,6 +26,12 @@ namespace Elnelia.Interop
                 _hooks.Add(hook);
         }
 
+        public void RemoveHook(HookProc hook)
+        {
+            lock (_hooks)
+                _hooks.Remove(hook);
+        }
+
         protected override void WndProc(ref Message m)
         {
             HookProc[] hooks;

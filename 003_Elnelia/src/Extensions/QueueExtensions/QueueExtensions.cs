@@ -15,9 +15,8 @@ namespace Elnelia.Extensions.QueueExtensions
                 return false;
             }
 
-            // ToArray snapshots the items before Clear. Item.Equals throws here if a stored item
-            // is null.
-            var items = queue.ToArray().Where(item => !item.Equals(itemToRemove));
+            // ToArray snapshots the items before Clear. The default comparer also takes null items.
+            var items = queue.ToArray().Where(item => !EqualityComparer<T>.Default.Equals(item, itemToRemove));
             queue.Clear();
             foreach (var item in items)
             {
