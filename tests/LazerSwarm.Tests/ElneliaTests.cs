@@ -363,6 +363,14 @@ namespace LazerSwarm.Tests
             ((CheckBox)editor.Controls.Find("bit1CheckBox", true)[0]).Checked = true;
             ((CheckBox)editor.Controls.Find("bit8CheckBox", true)[0]).Checked = true;
             Assert.Equal(0x81, editor.Value);
+
+            foreach (var assigned in new UserControl[] { editor, new LazerSwarm.Controls.BitFlagEditor() })
+            {
+                var value = assigned.GetType().GetProperty("Value");
+                value.SetValue(assigned, 0x03);
+                ((CheckBox)assigned.Controls.Find("bit7CheckBox", true)[0]).Checked = true;
+                Assert.Equal(0x43, value.GetValue(assigned));
+            }
         }
     }
 

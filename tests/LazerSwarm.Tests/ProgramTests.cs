@@ -99,13 +99,18 @@ namespace LazerSwarm.Tests
             Assert.True(host.State.AllTagReportsReceived);
             host.Players.GetPlayerByID(PlayerID.FromID(16)).Name = "Blaze";
 
-            var html = new ScoreBoard { GameHost = host }.RenderScores();
+            var board = new ScoreBoard { GameHost = host };
+            var html = board.RenderScores();
 
             Assert.Contains("<tr><td>1st</td><td>Team 2</td></tr>", html);
             Assert.Contains("<tr><td>2nd</td><td>Team 1</td></tr>", html);
             Assert.Contains("<tr><td>1st</td><td class=\"name\">Blaze</td><td>4</td><td>Yes</td><td>0</td><td>0</td></tr>", html);
             Assert.Contains("<tr><td>2nd</td><td class=\"name\">Team 1, Player 1</td><td>-2</td><td>Yes</td><td>0</td><td>2</td></tr>", html);
             host.Stop();
+
+            var exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+            typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(board, new object[] { exit });
+            Assert.False(exit.Cancel);
         }
 
         [Fact]
@@ -124,11 +129,42 @@ namespace LazerSwarm.Tests
                 Assert.Equal(GameTypes.All().Count(type => !type.Hidden), Field<ComboBox>("gameTypeComboBox").Items.Count);
                 Assert.All(Field<Controls.PlayerControl[]>("_playerControls"), control => Assert.NotNull(control.PlayerID));
 
+                // A preset whose tag count does not fit leaves the settings following their options.
+                RulePresetSerializer.Folder = TemporaryFolder();
+                RulePresetSerializer.SaveToXml("Too many tags", new GameDefinition { GameType = "CUSTOM", TeamCount = 1, TagCount = 150 });
+                Field<ComboBox>("presetComboBox").Items.Add("Too many tags");
+                Field<ComboBox>("presetComboBox").SelectedIndex = 0;
+                typeof(Main).GetMethod("presetComboBox_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+                Field<RadioButton>("twoTeamsRadioButton").Checked = true;
+                Assert.True(Field<CheckBox>("huntThePreyCheckBox").Enabled);
+                Field<RadioButton>("soloRadioButton").Checked = true;
+
                 Field<Button>("startHostingButton").PerformClick();
                 Assert.True(gameHost.State.GameBeingAnnounced);
                 Assert.Equal(Properties.Settings.Default.CountdownSeconds, gameHost.GameDefinition.CountdownTimeSeconds);
+
                 Field<Button>("abortGameButton").PerformClick();
                 Assert.False(gameHost.State.ScenarioLoaded);
+
+                Field<Button>("startHostingButton").PerformClick();
+                // Releasing Ctrl re-evaluates the countdown button, which a held Ctrl had enabled.
+                var startCountdown = Field<Button>("startCountdownButton");
+                startCountdown.Enabled = true;
+                typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { new KeyEventArgs(Keys.ControlKey) });
+                Assert.False(startCountdown.Enabled);
+
+                // The second confirmed player enables it.
+                var taggers = new TestSerialPort();
+                taggers.DataReceived += (EventHandler<Elnelia.Serial.Events.DataReceivedEventArgs>)typeof(Elnelia.Serial.SerialPort)
+                    .GetField("DataReceived", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Field<Elnelia.Serial.SerialPort>("_serialPort"));
+                for (byte tagger = 1; tagger <= 2; tagger++)
+                {
+                    Assert.False(startCountdown.Enabled);
+                    taggers.Feed((byte)PacketType.RequestJoinGame, gameHost.GameID, tagger, 0);
+                    taggers.Feed((byte)PacketType.AckPlayerAssignment, gameHost.GameID, tagger);
+                }
+                Assert.True(startCountdown.Enabled);
+                gameHost.Stop();
                 main.Hide();
             }
         }

@@ -23,7 +23,12 @@ namespace Elnelia.Controls
         public int Value
         {
             get { return textBox.Value; }
-            set { textBox.Value = value; }
+            // The checkboxes follow an assigned value as they follow a validated one.
+            set
+            {
+                textBox.Value = value;
+                textBox_Validated(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>

@@ -37,8 +37,10 @@ namespace LazerSwarm.Controls {
 			get {
 				return textBox.Value;
 			}
+			// The checkboxes follow an assigned value as they follow a validated one.
 			set {
 				textBox.Value = value;
+				textBox_Validated(this, EventArgs.Empty);
 			}
 		}
 		#endregion
@@ -350,7 +352,7 @@ namespace LazerSwarm.Controls {
 		#endregion
 		#region Methods
 		protected override void UpdateEditText() {
-			if (Value == UnlimitedValue) {
+			if (base.Value > _actualMaximum) {
 				try {
 					Text = UnlimitedText;
 				}
@@ -541,14 +543,14 @@ namespace LazerSwarm.Controls {
 		}
 		
 		/// <summary>
-		/// Reformats as hex even with Hex off, and plain digits read as hex: "10" becomes 0x10.
+		/// Reformats in the current mode; in hex, plain digits read as hex: "10" becomes 0x10.
 		/// Cancel keeps focus here until the text parses.
 		/// </summary>
 		protected override void OnValidating(CancelEventArgs e) {
 			// Catch invalid entries and reformat assigned value
 			try {
 				// Handles hex entries (with 0x) as well as plain entries (hex isn't standalone property)
-				Text = DecToHex(HexToDec(Text));
+				Value = Hex ? HexToDec(Text) : int.Parse(Text);
 			}
 			catch (Exception) {
 				// Disallow invalid entries

@@ -283,17 +283,19 @@ namespace LazerSwarm.Forms
 			while (playerList.Modified)
 			{
 				// A file name that isn't rooted has never been saved to a path, so the user is
-				// asked where to put it. The ".xml" extension is appended to the suggested name.
+				// asked where to put it. The suggested name is the list's name with ".xml".
 				if (!System.IO.Path.IsPathRooted(playerList.FileName) || saveAs)
 				{
-					var saveFileDialog = new SaveFileDialog() { InitialDirectory = GetPlayerListPath(), FileName = playerList.FileName + ".xml", Filter = Properties.Resources.PlayerListFilter };
-					if (saveFileDialog.ShowDialog(this) == DialogResult.Cancel)
+					using (var saveFileDialog = new SaveFileDialog() { InitialDirectory = GetPlayerListPath(), FileName = playerList.Name + ".xml", Filter = Properties.Resources.PlayerListFilter })
 					{
-						return false;
+						if (saveFileDialog.ShowDialog(this) == DialogResult.Cancel)
+						{
+							return false;
+						}
+						// The chosen folder is remembered so the next dialog opens there.
+						SetPlayerListPath(saveFileDialog.FileName);
+						playerList.FileName = saveFileDialog.FileName;
 					}
-					// The chosen folder is remembered so the next dialog opens there.
-					SetPlayerListPath(saveFileDialog.FileName);
-					playerList.FileName = saveFileDialog.FileName;
 					UpdatePlayerLists();
 				}
 
@@ -546,81 +548,87 @@ namespace LazerSwarm.Forms
 		void GameDefinitionChanged()
 		{
 			SuspendEnableDisableSettings();
+			try
+			{
+				// display the game type
+				gameTypeComboBox.SelectedItem = _gameDefinition.GameTypeInfo;
+				// This is called directly rather than relying on the selection event, which doesn't
+				// fire when the game type is unchanged. It resets every control to the game type
+				// defaults, and the lines below then overwrite them with this definition's values, so
+				// it must stay first.
+				gameTypecomboBox_SelectedIndexChanged(this, new EventArgs());
 
-			// display the game type
-			gameTypeComboBox.SelectedItem = _gameDefinition.GameTypeInfo;
-			// This is called directly rather than relying on the selection event, which doesn't
-			// fire when the game type is unchanged. It resets every control to the game type
-			// defaults, and the lines below then overwrite them with this definition's values, so
-			// it must stay first.
-			gameTypecomboBox_SelectedIndexChanged(this, new EventArgs());
+				// display the team count
+				SetTeamCount(_gameDefinition.TeamCount);
 
-			// display the team count
-			SetTeamCount(_gameDefinition.TeamCount);
+				// this sets gameLengthTrackBar (and gameLengthLabel) via events
+				gameLengthNumericUpDownUnlimited.Value = _gameDefinition.GameLengthMinutes;
 
-			// this sets gameLengthTrackBar (and gameLengthLabel) via events
-			gameLengthNumericUpDownUnlimited.Value = _gameDefinition.GameLengthMinutes;
+				// display hunt the prey settings
+				huntThePreyCheckBox.Checked = _gameDefinition.HuntThePrey;
+				teamTwoHuntsFirstRadioButton.Checked = _gameDefinition.ReverseHuntDirection;
 
-			// display hunt the prey settings
-			huntThePreyCheckBox.Checked = _gameDefinition.HuntThePrey;
-			teamTwoHuntsFirstRadioButton.Checked = _gameDefinition.ReverseHuntDirection;
+				// this sets healthTrackBar (and tagsLabel) via events
+				healthNumericUpDownUnlimited.Value = _gameDefinition.TagCount;
 
-			// this sets healthTrackBar (and tagsLabel) via events
-			healthNumericUpDownUnlimited.Value = _gameDefinition.TagCount;
+				// this sets shieldsTrackBar (and shieldsSecondsLabel) via events
+				shieldsNumericUpDownUnlimited.Value = _gameDefinition.ShieldSeconds;
 
-			// this sets shieldsTrackBar (and shieldsSecondsLabel) via events
-			shieldsNumericUpDownUnlimited.Value = _gameDefinition.ShieldSeconds;
+				// display the shield button mode setting
+				shieldButtonHoldRadioButton.Checked = _gameDefinition.ShieldButtonHold;
 
-			// display the shield button mode setting
-			shieldButtonHoldRadioButton.Checked = _gameDefinition.ShieldButtonHold;
+				// display the team tags setting
+				teamTagsCheckBox.Checked = _gameDefinition.TeamTags;
 
-			// display the team tags setting
-			teamTagsCheckBox.Checked = _gameDefinition.TeamTags;
+				// display the slow tags setting
+				slowTagsCheckBox.Checked = _gameDefinition.SlowTags;
 
-			// display the slow tags setting
-			slowTagsCheckBox.Checked = _gameDefinition.SlowTags;
+				// display the medic mode setting
+				medicModeCheckBox.Checked = _gameDefinition.MedicMode;
 
-			// display the medic mode setting
-			medicModeCheckBox.Checked = _gameDefinition.MedicMode;
+				// display the neutralize settings
+				neutralizeCheckBox.Checked = _gameDefinition.Neutralize;
+				neutralizeOneTagRadioButton.Checked = !_gameDefinition.NeutralizeAfterTenTags;
+				neutralizeTenTagsRadioButton.Checked = _gameDefinition.NeutralizeAfterTenTags;
 
-			// display the neutralize settings
-			neutralizeCheckBox.Checked = _gameDefinition.Neutralize;
-			neutralizeOneTagRadioButton.Checked = !_gameDefinition.NeutralizeAfterTenTags;
-			neutralizeTenTagsRadioButton.Checked = _gameDefinition.NeutralizeAfterTenTags;
+				// this sets startingAmmoTrackBar (and startingAmmoRoundsLabel) via events
+				startingAmmoNumericUpDownUnlimited.Value = _gameDefinition.StartingAmmo;
 
-			// this sets startingAmmoTrackBar (and startingAmmoRoundsLabel) via events
-			startingAmmoNumericUpDownUnlimited.Value = _gameDefinition.StartingAmmo;
+				// this sets reloadsTrackBar (and ammoRoundsLabel) via events
+				reloadsNumericUpDownUnlimited.Value = _gameDefinition.ReloadCount;
 
-			// this sets reloadsTrackBar (and ammoRoundsLabel) via events
-			reloadsNumericUpDownUnlimited.Value = _gameDefinition.ReloadCount;
+				// display the automatic reload setting
+				automaticReloadCheckBox.Checked = _gameDefinition.AutomaticReload;
 
-			// display the automatic reload setting
-			automaticReloadCheckBox.Checked = _gameDefinition.AutomaticReload;
+				// display the allow full automatic setting
+				allowFullAutoCheckBox.Checked = _gameDefinition.AllowFullAutomatic;
 
-			// display the allow full automatic setting
-			allowFullAutoCheckBox.Checked = _gameDefinition.AllowFullAutomatic;
+				// display the mega tags count
+				megaNumericUpDownUnlimited.Value = _gameDefinition.MegaTagCount;
 
-			// display the mega tags count
-			megaNumericUpDownUnlimited.Value = _gameDefinition.MegaTagCount;
+				// display the beacon types
+				enhancedBeaconsCheckBox.Checked = !_gameDefinition.UseStandardBeacons;
+				proximityBeaconsCheckbox.Checked = !_gameDefinition.DisableRoutineBeacons;
+				tagReceivedBeaconsCheckBox.Checked = !_gameDefinition.DisableTagReceivedBeacons;
 
-			// display the beacon types
-			enhancedBeaconsCheckBox.Checked = !_gameDefinition.UseStandardBeacons;
-			proximityBeaconsCheckbox.Checked = !_gameDefinition.DisableRoutineBeacons;
-			tagReceivedBeaconsCheckBox.Checked = !_gameDefinition.DisableTagReceivedBeacons;
+				// this sets sleepTimeoutTrackBar (and sleepTimeoutLabel) via events
+				sleepTimeoutNumericUpDownUnlimited.Value = _gameDefinition.SleepTimeout;
 
-			// this sets sleepTimeoutTrackBar (and sleepTimeoutLabel) via events
-			sleepTimeoutNumericUpDownUnlimited.Value = _gameDefinition.SleepTimeout;
-
-			// display the zone settings
-			zoneCheckBox.Checked = _gameDefinition.ContestedZones || _gameDefinition.SupplyZones;
-			contestedZoneRadioButton.Checked = _gameDefinition.ContestedZones;
-			supplyZoneRadioButton.Checked = _gameDefinition.SupplyZones;
-			refillHealthCheckBox.Checked = _gameDefinition.SupplyZonesRestoreTags;
-			refillShieldsCheckBox.Checked = _gameDefinition.SupplyZonesRestoreShields;
-			unneutralizePlayersCheckBox.Checked = _gameDefinition.SupplyZonesUnneutralize;
-			refillAmmoCheckBox.Checked = _gameDefinition.SupplyZonesRestoreAmmo;
-
-			ResumeEnableDisableSettings();
+				// display the zone settings
+				zoneCheckBox.Checked = _gameDefinition.ContestedZones || _gameDefinition.SupplyZones;
+				contestedZoneRadioButton.Checked = _gameDefinition.ContestedZones;
+				supplyZoneRadioButton.Checked = _gameDefinition.SupplyZones;
+				refillHealthCheckBox.Checked = _gameDefinition.SupplyZonesRestoreTags;
+				refillShieldsCheckBox.Checked = _gameDefinition.SupplyZonesRestoreShields;
+				unneutralizePlayersCheckBox.Checked = _gameDefinition.SupplyZonesUnneutralize;
+				refillAmmoCheckBox.Checked = _gameDefinition.SupplyZonesRestoreAmmo;
+			}
+			finally
+			{
+				// Runs even when a value does not fit its control, so the settings keep following
+				// their options afterwards.
+				ResumeEnableDisableSettings();
+			}
 		}
 
 		void PopulateGameDefinition()
@@ -832,12 +840,13 @@ namespace LazerSwarm.Forms
 			try
 			{
 				// If LoadFromXml throws, _gameDefinition keeps its previous value. Errors from
-				// loading or displaying are ignored without a message.
+				// loading or displaying are logged without a message.
 				_gameDefinition = RulePresetSerializer.LoadFromXml(presetComboBox.SelectedItem.ToString());
 				GameDefinitionChanged();
 			}
-			catch
+			catch (Exception exception)
 			{
+				Log.Add("presetComboBox_SelectionChangeCommitted() failed.", exception);
 			}
 		}
 
@@ -857,8 +866,8 @@ namespace LazerSwarm.Forms
 
 		private void manageRulePresetsButton_Click(object sender, EventArgs e)
 		{
-			RulePresetManager manager = new RulePresetManager();
-			manager.ShowDialog(this);
+			using (RulePresetManager manager = new RulePresetManager())
+				manager.ShowDialog(this);
 		}
 
 		void LoadGameTypes()

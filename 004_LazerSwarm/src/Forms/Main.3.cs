@@ -231,9 +231,10 @@ namespace LazerSwarm.Forms
 
                 playerControl.Enabled = createStats;
             }
-            // Written once after the loop. It gates both the start countdown button and the abort
-            // confirmation.
+            // Written once after the loop. It gates both the start countdown button, re-evaluated
+            // here, and the abort confirmation.
             _confirmedPlayerCount = confirmedPlayerCount;
+            EnableDisableStartCountdownButton();
         }
 
         private void GameHostHostingStateChanged(object sender, EventArgs e)

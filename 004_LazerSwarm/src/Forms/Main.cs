@@ -134,7 +134,7 @@ namespace LazerSwarm.Forms
 		{
 			// Pressing or releasing Ctrl re-evaluates the countdown button, so its state can
 			// depend on whether Ctrl is held.
-			if (e.Control)
+			if (e.Control || e.KeyCode == Keys.ControlKey)
 			{
 				EnableDisableStartCountdownButton();
 			}

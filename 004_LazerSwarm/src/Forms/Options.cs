@@ -119,8 +119,8 @@ namespace LazerSwarm.Forms
 
         private void hideGameModesButton_Click(object sender, EventArgs e)
         {
-            HideGameModes hideGameModes = new HideGameModes();
-            hideGameModes.ShowDialog();
+            using (HideGameModes hideGameModes = new HideGameModes())
+                hideGameModes.ShowDialog();
         }
     }
 }

@@ -218,8 +218,10 @@ namespace LazerSwarm.Forms
 
         private void ScoreBoardForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form and cancels, so the same instance can be shown again.
-            // This also means the Close() calls in the catch blocks just hide the window.
+            // Closing by the user or by Close() only hides the form and cancels, so the same instance
+            // can be shown again; the Close() calls in the catch blocks just hide the window. Other
+            // closes, such as the application exiting, go ahead.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             Hide();
             e.Cancel = true;
         }

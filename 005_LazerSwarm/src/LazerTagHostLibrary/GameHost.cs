@@ -369,8 +369,6 @@ namespace LazerTagHostLibrary
                 player.Confirmed = true;
             }
             PlayerListChanged.Raise(this);
-            // Whether the countdown may start depends on the confirmed players.
-            HostingStateChanged.Raise(this);
         }
 
         private void ReceiveTagReport(Packet packet)
