@@ -34,7 +34,7 @@ namespace Elnelia.Serial {
 
         /// <summary>
         /// Subscribes to SystemEvents.PowerModeChanged, a static event that holds a reference to
-        /// this instance, and nothing shown here unsubscribes.
+        /// this instance until Dispose unsubscribes.
         /// </summary>
         public SerialPort() {
             _writeQueue = new BlockingCollection<byte[]>();
@@ -69,7 +69,9 @@ namespace Elnelia.Serial {
             }
 
             if (disposing) {
+                SystemEvents.PowerModeChanged -= PowerModeChanged;
                 Disconnect();
+                _threadStopEvent?.Dispose();
                 _deviceRemovalNotifier?.Dispose();
                 _writeQueue?.Dispose();
             }
@@ -91,14 +93,15 @@ namespace Elnelia.Serial {
                     return false;
                 }
 
-                lock (_serialPortLock) {
-                    // An open port is torn down first, so calling Connect twice restarts cleanly
-                    // rather than leaking the old port and threads.
-                    if (_serialPort != null) {
-                        Disconnect();
-                        Thread.Sleep(5);
-                    }
+                // An open port is torn down first, so calling Connect twice restarts cleanly
+                // rather than leaking the old port and threads. This runs outside the lock, which
+                // the worker threads need in order to see the stop request and leave.
+                if (_serialPort != null) {
+                    Disconnect();
+                    Thread.Sleep(5);
+                }
 
+                lock (_serialPortLock) {
                     // Note: BaudRate goes unused by the IMU.
                     _serialPort = new System.IO.Ports.SerialPort(_port, 115200, Parity.None, 8, StopBits.One) {
                         Handshake = Handshake.None,
@@ -116,7 +119,8 @@ namespace Elnelia.Serial {
                 _deviceRemovalNotifier.RequestDeviceRemovalNotification(GetDeviceHandle());
 
                 // A fresh, unsignalled event per connection, because Disconnect leaves the
-                // previous one set.
+                // previous one set; the previous one's threads have been joined.
+                _threadStopEvent?.Dispose();
                 _threadStopEvent = new ManualResetEvent(false);
 
                 _readThread = new Thread(ReadThread);
@@ -205,22 +209,25 @@ namespace Elnelia.Serial {
         }
 
         /// <summary>
-        /// Blocks on the lock during a reconnect; if Connect fails the bytes are dropped silently.
+        /// Reconnects when the port is not open; if Connect fails the bytes are dropped silently.
         /// </summary>
         public void Send(byte[] bytes) {
             if (_disposed) {
                 throw new ObjectDisposedException(typeof(SerialPort).FullName);
             }
 
+            bool open;
             lock (_serialPortLock) {
-                if ((_serialPort == null) || !_serialPort.IsOpen) {
-                    // When _serialPort is not connected, attempt to connect, then send.
-                    // This removes the requirement to call Connect() followed by Send()
-                    // and removes a potential race condition where Disconnect() is somehow 
-                    // called in between Connect() and Send().
-                    if (!Connect()) {
-                        return;
-                    }
+                open = (_serialPort != null) && _serialPort.IsOpen;
+            }
+            // Connect runs outside the lock, since its teardown joins threads that need it.
+            if (!open) {
+                // When _serialPort is not connected, attempt to connect, then send.
+                // This removes the requirement to call Connect() followed by Send()
+                // and removes a potential race condition where Disconnect() is somehow 
+                // called in between Connect() and Send().
+                if (!Connect()) {
+                    return;
                 }
             }
 
@@ -251,16 +258,15 @@ namespace Elnelia.Serial {
                 return _port;
             }
             // Changing the name drops any existing connection; the new port is opened only by a
-            // later Connect or Send.
+            // later Connect or Send. Disconnect runs outside the lock, which the worker threads
+            // need in order to leave.
             set {
                 if (_disposed) {
                     throw new ObjectDisposedException(typeof(SerialPort).FullName);
                 }
 
-                lock (_serialPortLock) {
-                    if (_serialPort != null) {
-                        Disconnect();
-                    }
+                if (_serialPort != null) {
+                    Disconnect();
                 }
 
                 _port = value;

@@ -76,6 +76,23 @@ namespace LazerSwarm.Tests
                 Assert.True(port.Connect());
                 Assert.Equal(1, connected);
 
+                // Reconnecting and changing the port tear the old connection down without stalling.
+                // Blank lines keep arriving meanwhile and a little after: Mono's Close does not wake a
+                // pending read, which would otherwise take the next data.
+                var reconnected = false;
+                var blankLines = new Thread(() => { while (!Volatile.Read(ref reconnected)) { write(_master, new byte[] { 13, 10 }, (IntPtr)2); Thread.Sleep(20); } });
+                blankLines.Start();
+                var watch = Stopwatch.StartNew();
+                Assert.True(port.Connect());
+                port.Port = _slave;
+                Assert.True(port.Connect());
+                watch.Stop();
+                Thread.Sleep(300);
+                Volatile.Write(ref reconnected, true);
+                blankLines.Join();
+                Assert.InRange(watch.ElapsedMilliseconds, 0, 1500);
+                Assert.Equal(3, connected);
+
                 port.Send(Encoding.ASCII.GetBytes("CMD 10 4E 7 0\r\n"));
                 Write("RCV 1 9 0\r\nRCV 2 9 0\nRCV 3 9 0\r");
                 Write("RCV 4");
