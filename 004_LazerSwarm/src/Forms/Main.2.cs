@@ -283,10 +283,11 @@ namespace LazerSwarm.Forms
 			while (playerList.Modified)
 			{
 				// A file name that isn't rooted has never been saved to a path, so the user is
-				// asked where to put it. The suggested name is the list's name with ".xml".
+				// asked where to put it. The ".xml" extension is appended to a name never saved; a
+				// saved list suggests its own file.
 				if (!System.IO.Path.IsPathRooted(playerList.FileName) || saveAs)
 				{
-					using (var saveFileDialog = new SaveFileDialog() { InitialDirectory = GetPlayerListPath(), FileName = playerList.Name + ".xml", Filter = Properties.Resources.PlayerListFilter })
+					using (var saveFileDialog = new SaveFileDialog() { InitialDirectory = GetPlayerListPath(), FileName = System.IO.Path.IsPathRooted(playerList.FileName) ? playerList.FileName : playerList.FileName + ".xml", Filter = Properties.Resources.PlayerListFilter })
 					{
 						if (saveFileDialog.ShowDialog(this) == DialogResult.Cancel)
 						{
