@@ -431,15 +431,15 @@ namespace Elnelia.Serial {
         private static IEnumerable<string> SplitBufferLines(string buffer, out string remainingBuffer) {
             var lines = new List<string>();
             var rx = new Regex("([^\\r\\n]+)(\\r?\\n|\\r)");
-            var matches = rx.Match(buffer);
+            var match = rx.Match(buffer);
             var endIndex = 0;
-            while (matches.Success) {
-                if (matches.Groups.Count < 2) {
+            while (match.Success) {
+                if (match.Groups.Count < 2) {
                     continue;
                 }
-                lines.Add(matches.Groups[1].Value);
-                endIndex = matches.Index + matches.Length;
-                matches = matches.NextMatch();
+                lines.Add(match.Groups[1].Value);
+                endIndex = match.Index + match.Length;
+                match = match.NextMatch();
             }
             // With no match endIndex stays 0, so the whole buffer is kept for the next read.
             remainingBuffer = buffer.Substring(endIndex);

@@ -135,7 +135,7 @@ namespace Elnelia.Framework
             {
                 // Registered children count too, so this can stay true after ClearModified if a
                 // child keeps reporting changes.
-                return _modified || _membersWithModified.Any(bindingList => bindingList.Modified);
+                return _modified || _membersWithModified.Any(member => member.Modified);
             }
             protected set { _modified = value; }
         }

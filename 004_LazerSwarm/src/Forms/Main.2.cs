@@ -383,7 +383,7 @@ namespace LazerSwarm.Forms
 			destinationPlayer.Name = player.Name;
 
 			// find the player control
-			LazerTag.PlayerID playerID = (LazerTag.PlayerID)SoloPlayerID.FromID((int)destinationPlayer.PlayerID);
+			LazerTag.PlayerID playerID = SoloPlayerID.FromID((int)destinationPlayer.PlayerID);
 			// Solo player IDs start at 8: ID 8 maps to _playerControls[0].
 			PlayerControl playerControl = _playerControls[(int)playerID - 8];
 

@@ -203,7 +203,7 @@ namespace LazerSwarm.Forms
 
                 playerControl.PlayerName = player.DisplayName;
 
-                var createStats = true;
+                var enabled = true;
 
                 if (player.Confirmed)
                 {
@@ -218,7 +218,7 @@ namespace LazerSwarm.Forms
                 if (player.Dropped)
                 {
                     playerControl.Status = "Dropped";
-                    createStats = false;
+                    enabled = false;
                 }
                 else if (_gameHost.State.GameInProgress)
                 {
@@ -229,7 +229,7 @@ namespace LazerSwarm.Forms
                     playerControl.Status = player.AllTagReportsReceived() ? "Tag Report Received" : "Waiting";
                 }
 
-                playerControl.Enabled = createStats;
+                playerControl.Enabled = enabled;
             }
             // Written once after the loop. It gates both the start countdown button, re-evaluated
             // here, and the abort confirmation.

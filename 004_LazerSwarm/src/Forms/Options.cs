@@ -105,7 +105,7 @@ namespace LazerSwarm.Forms
             {
                 // Values outside the control's 10 to 30 range throw, so a stored setting of 5
                 // fails here rather than being clamped.
-                countdownSecondsNumericUpDownWrap.Value = (decimal)value;
+                countdownSecondsNumericUpDownWrap.Value = value;
             }
         }
 

@@ -35,15 +35,15 @@ namespace LazerSwarm.Driver
             }
             // Protocol 1.0 and earlier always get the bit count and B flag, even when they equal
             // the defaults.
-            Boolean shortened = protocolVersion <= new Version(1, 0);
+            Boolean legacyProtocol = protocolVersion <= new Version(1, 0);
 
             // NOTE: Each line must end with "\r\n".
             String cmdSignature = String.Format("CMD 10 {0:X}", signatureData);
             // Eight bits and signature A are the defaults, so newer protocols omit them; e.g. data
             // 0x2A, 8 bits, A gives "CMD 10 2A".
-            if (bitCount != 8 || bSignature || shortened)
+            if (bitCount != 8 || bSignature || legacyProtocol)
                 cmdSignature = cmdSignature + " " + bitCount.ToString("X");
-            if (bSignature || shortened)
+            if (bSignature || legacyProtocol)
                 cmdSignature = cmdSignature + " " + (bSignature ? "1" : "0");
             cmdSignature = cmdSignature + "\r\n";
 
