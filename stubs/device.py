@@ -3,7 +3,7 @@
 
 Opens a pseudo-terminal, links it as a serial port name (default /dev/ttyUSB0), reads the host's
 `CMD 10 <data> <bits> <B>` lines and answers with `RCV <data> <bits> <B>` lines as the protocol classes
-in 005_LazerSwarm/src/LazerTag encode them.
+in LazerSwarm.LazerTag/LazerTag encode them.
 N simulated taggers join announced games, acknowledge their assignment, follow the countdown, receive
 tags from the other joined taggers during the game (counts from a seeded generator) and, asked for
 their report, send their tag summary and team reports computed from those tags. Every signature and

@@ -10,8 +10,8 @@ if [ "$1" != "--program" ]; then
   exec python3 "$here/device.py" "$@"
 fi
 shift
-out="$here/../004_LazerSwarm/bin/Debug/net48"
-dotnet build "$here/../004_LazerSwarm/LazerSwarm.csproj" -v q -nologo
+out="$here/../LazerSwarm/bin/Debug/net48"
+dotnet build "$here/../LazerSwarm/LazerSwarm.csproj" -v q -nologo
 cp "$here/build/PresentationCore.dll" "$here/build/Elnelia.dll.config" "$here/build/libuser32stub.so" "$out/"
 python3 "$here/device.py" "$@" &
 device=$!
