@@ -13,6 +13,7 @@ namespace Elnelia.Scheduling
         private readonly List<Job> _jobs;
 
         private Job _currentJob;
+        private bool _running;
 
         /// <summary>
         /// Constructs a new task scheduler.
@@ -112,6 +113,13 @@ namespace Elnelia.Scheduling
         // Schedules the next timer event. Callers hold the list's lock.
         private void ScheduleTimer()
         {
+            // While a task runs, its job is still queued and its time has passed, so it would be
+            // picked and started again; the timer is armed when the run ends instead, which also
+            // keeps jobs running one at a time.
+            if (_running)
+            {
+                return;
+            }
             // Get the earliest job, which may be one added since the timer was last armed.
             _currentJob = GetNextJob();
             if (_currentJob == null)
@@ -153,8 +161,18 @@ namespace Elnelia.Scheduling
         // Run when the timer reaches the scheduled job time. Runs the job in the background.
         private void TimerElapsed(object source, ElapsedEventArgs e)
         {
-            // Held in a local, since a task that cancels its own job clears _currentJob.
-            var job = _currentJob;
+            Job job;
+            lock (_jobs)
+            {
+                // A firing queued before the current run began leaves it to that run's rescheduling.
+                if (_running)
+                {
+                    return;
+                }
+                // Held in a local, since a task that cancels its own job clears _currentJob.
+                job = _currentJob;
+                _running = true;
+            }
             try
             {
                 if (job != null)
@@ -173,6 +191,7 @@ namespace Elnelia.Scheduling
                 // Schedule the next job; a recurring one that just ran competes with the rest.
                 lock (_jobs)
                 {
+                    _running = false;
                     ScheduleTimer();
                 }
             }

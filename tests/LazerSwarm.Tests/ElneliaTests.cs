@@ -119,9 +119,34 @@ namespace LazerSwarm.Tests
         }
 
         [Fact]
-        public void JobsAddedFromSeveralThreadsEachRunOnce()
+        public void JobsAddedWhileAnotherRunsOrFromSeveralThreadsEachRunOnce()
         {
+            // A job added while another job's task runs: the running job is still queued and due,
+            // and must not be started again.
             var scheduler = new Scheduler();
+            // The run waits a while for a second start (seen after up to a second here), since a busy
+            // thread pool may be slow to give the timer a thread.
+            var firstRuns = 0;
+            var firstRunning = new ManualResetEventSlim();
+            var startedAgain = new ManualResetEventSlim();
+            var firstDone = new ManualResetEventSlim();
+            scheduler.ScheduleTask(new ActionTask(() =>
+            {
+                if (Interlocked.Increment(ref firstRuns) > 1)
+                {
+                    startedAgain.Set();
+                    return;
+                }
+                firstRunning.Set();
+                startedAgain.Wait(TimeSpan.FromSeconds(3));
+                firstDone.Set();
+            }), TimeSpan.Zero);
+            Assert.True(firstRunning.Wait(Wait));
+            var second = scheduler.ScheduleTask(new ActionTask(() => { }), TimeSpan.FromSeconds(5));
+            Assert.True(firstDone.Wait(Wait));
+            Assert.Equal(1, firstRuns);
+            scheduler.CancelJob(second);
+
             var runs = new int[400];
             var allRan = new CountdownEvent(runs.Length);
             var adders = Enumerable.Range(0, 4).Select(adder => new Thread(() =>

@@ -90,7 +90,10 @@ namespace LazerSwarm.Tests
                 Thread.Sleep(300);
                 Volatile.Write(ref reconnected, true);
                 blankLines.Join();
-                Assert.InRange(watch.ElapsedMilliseconds, 0, 1500);
+                // A teardown whose stop request cannot reach the threads waits out both joins (2000 ms
+                // each), over 4 s for each of the two teardowns here; a slow, busy machine took up to
+                // 2.1 s (a read join can wait its 2 s under Mono), well under this bound.
+                Assert.InRange(watch.ElapsedMilliseconds, 0, 3500);
                 Assert.Equal(3, connected);
 
                 port.Send(Encoding.ASCII.GetBytes("CMD 10 4E 7 0\r\n"));
